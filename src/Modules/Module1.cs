@@ -1,0 +1,825 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+#nullable disable
+internal partial class Module1
+{
+
+internal static unsafe void bdj(
+    eRCM_Kernel.MMSUnit* __this,
+    eRCM_Kernel.classMain* TheClassMainObj,
+    eRCM_Kernel.classZMethods* TheClassZObj,
+    eRCM_Kernel.classKernel* TheClassKernelObj,
+    eRCM_Kernel.classNetRodLoads* TheClassNetRodLoadsObj)
+  {
+    *(int*) __this = (int) TheClassMainObj;
+    *(int*) ((nint) __this + 4) = (int) TheClassZObj;
+    *(int*) ((nint) __this + 8) = (int) TheClassKernelObj;
+    *(int*) ((nint) __this + 12) = (int) TheClassNetRodLoadsObj;
+  }
+
+  internal static unsafe void bdk(eRCM_Kernel.MMSUnit* __this)
+  {
+    int num1 = 0;
+    float num2 = *(float*) ((nint) __this + 80 /*0x50*/) * 0.5f;
+    *(float*) ((nint) __this + 89156) = num2;
+    float num3 = *(float*) ((nint) __this + 84) / num2;
+    *(float*) ((nint) __this + 89160) = num3;
+    *(float*) ((nint) __this + 89164) = num3 * num3;
+    if (0 < *(int*) ((nint) __this + 64))
+    {
+      eRCM_Kernel.MMSUnit* mmsUnitPtr2 = (eRCM_Kernel.MMSUnit*) ((nint) __this + 260);
+      do
+      {
+        float num4 = *(float*) ((nint) mmsUnitPtr2 - 80);
+        float num5 = *(float*) mmsUnitPtr2;
+        double num6 = Math.Pow((double) num4, 2.0);
+        double num7 = Math.Pow((double) num5, 2.0);
+        *(float*) ((nint) mmsUnitPtr2 + 88908) = (float) ((num6 - num7) * 0.7854);
+        float num8 = *(float*) ((nint) mmsUnitPtr2 - 40);
+        double num9 = Math.Pow((double) num8, 2.0);
+        *(float*) ((nint) mmsUnitPtr2 + 88948) = (float) ((num6 - num9) * 0.7854);
+        *(float*) ((nint) mmsUnitPtr2 + 122112) = (float) ((num6 - num7) * Module1.yh * (double) *(float*) ((nint) __this + 80 /*0x50*/) * (1.0 / 1728.0));
+        *(float*) ((nint) mmsUnitPtr2 + 122152) = (float) ((num6 - num9) * Module1.yh * (double) *(float*) ((nint) __this + 80 /*0x50*/) * (1.0 / 1728.0));
+        ++num1;
+        mmsUnitPtr2 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr2 + 4);
+      }
+      while (num1 < *(int*) ((nint) __this + 64 /*0x40*/));
+    }
+    eRCM_Kernel.MMSUnit* mmsUnitPtr3 = (eRCM_Kernel.MMSUnit*) ((nint) __this + 119492);
+    uint num10 = 360;
+    do
+    {
+      int num11 = 0;
+      if (0 < *(int*) ((nint) __this + 64))
+      {
+        eRCM_Kernel.MMSUnit* mmsUnitPtr4 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr3 - 30244);
+        eRCM_Kernel.MMSUnit* mmsUnitPtr5 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr3 - 14404);
+        do
+        {
+          float num12 = *(float*) ((nint) __this + 89156);
+          float num13 = (float) (((1.0 - Math.Cos((double) (*(float*) mmsUnitPtr4 * 2f))) *
+              (double) (num12 / (*(float*) ((nint) __this + 84) * 4f)) + (double) (1f - *(float*)
+              mmsUnitPtr3)) * (double) num12);
+          *(float*) ((nint) mmsUnitPtr5 - 14400) = num13;
+          *(float*) mmsUnitPtr5 = num13 / *(float*) ((nint) __this + 80);
+          ++num11;
+          mmsUnitPtr5 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr5 + 1440);
+        }
+        while (num11 < *(int*) ((nint) __this + 64));
+      }
+      mmsUnitPtr3 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr3 + 4);
+      --num10;
+    }
+    while (num10 > 0U);
+  }
+
+  internal static unsafe void bdn(eRCM_Kernel.MMSUnit* __this)
+  {
+    int num1 = 0;
+    if (0 < *(int*) ((nint) __this + 64 /*0x40*/))
+    {
+      eRCM_Kernel.MMSUnit* mmsUnitPtr1 = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58068);
+      eRCM_Kernel.MMSUnit* mmsUnitPtr2 = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58948);
+      do
+      {
+        float num2 = *(float*) ((nint) mmsUnitPtr2 + 720);
+        *(float*) ((nint) mmsUnitPtr1 + 80) = num2;
+        float num3 = *(float*) mmsUnitPtr2;
+        *(float*) mmsUnitPtr1 = num3;
+        float num4 = *(float*) ((nint) __this + 88);
+        *(float*) ((nint) mmsUnitPtr1 + 29680) = (num3 + num4) / (num2 + num4);
+        float num5 = *(float*) ((nint) mmsUnitPtr2 + 14400);
+        *(float*) ((nint) mmsUnitPtr1 + 120) = num5;
+        float num6 = *(float*) ((nint) mmsUnitPtr2 + 15120);
+        *(float*) ((nint) mmsUnitPtr1 + 40) = num6;
+        float num7 = *(float*) ((nint) __this + 88);
+        *(float*) ((nint) mmsUnitPtr1 + 29720) = (num6 + num7) / (num5 + num7);
+        ++num1;
+        mmsUnitPtr1 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr1 + 4);
+        mmsUnitPtr2 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr2 + 1440);
+      }
+      while (num1 < *(int*) ((nint) __this + 64));
+    }
+  }
+
+  internal static unsafe void bdp(eRCM_Kernel.MMSUnit* __this)
+  {
+    int num1 = 0;
+    if (0 < *(int*) ((nint) __this + 64))
+    {
+      eRCM_Kernel.MMSUnit* mmsUnitPtr = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58908);
+      do
+      {
+        float num2 = *(float*) ((nint) mmsUnitPtr + 28840);
+        float num3 = *(float*) mmsUnitPtr;
+        float num4 = (num3 - 1f) / num3;
+        float num5 = num4;
+        double num6 = Math.Pow((double) num2, (double) num5);
+        float num7 = *(float*) ((nint) mmsUnitPtr - 58808) + 460f;
+        *(float*) ((nint) mmsUnitPtr - 520) = (float) num6 * num7 - 460f;
+        float num8 = *(float*) ((nint) mmsUnitPtr + 28880);
+        float num9 = num4;
+        double num10 = Math.Pow((double) num8, (double) num9);
+        *(float*) ((nint) mmsUnitPtr - 480) = (float) num10 * num7 - 460f;
+        ++num1;
+        mmsUnitPtr = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr + 4);
+      }
+      while (num1 < *(int*) ((nint) __this + 64));
+    }
+  }
+
+  [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+  [SuppressUnmanagedCodeSecurity]
+  internal static extern unsafe void delete(void* p0, uint p1);
+
+  [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
+  [MethodImpl(MethodImplOptions.Unmanaged)]
+  [SuppressUnmanagedCodeSecurity]
+  internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+
+  internal static unsafe std.hn* bpt(std.fl* b) => (std.hn*) b;
+
+  internal static unsafe void axh(
+    std.fl* b,
+    eRCM_Kernel.classMain.ProSimDataTable* _First,
+    eRCM_Kernel.classMain.ProSimDataTable* _Last,
+    eRCM_Kernel.classMain.ProSimDataTable* _Dest,
+    std.cu __unnamed003)
+  {
+    Module1.azj(_First, _Last, _Dest, (std.hn*) b);
+  }
+
+  internal static unsafe uint axi(std.fl* b) => (uint) ((*(int*) ((nint) b + 8) - *(int*) b) / 84);
+
+  internal static unsafe uint axj(std.hn* A_0) => 51130563;
+
+  internal static unsafe std.jd* bqb(std.fm* b) => (std.jd*) b;
+
+  internal static unsafe void axl(std.fm* b, float* _First, float* _Last, float* _Dest, std.cu __unnamed003)
+  {
+    Module1.azl(_First, _Last, _Dest, (std.jd*) b);
+  }
+
+  internal static unsafe uint axm(std.fm* b) => (uint) (*(int*) ((nint) b + 8) - *(int*) b >> 2);
+
+  internal static unsafe uint axn(std.jd* A_0) => 1073741823;
+
+  internal static unsafe std.je* bqc(std.fn* b) => (std.je*) b;
+
+  internal static unsafe void axp(std.fn* b, std.fm* _First, std.fm* _Last, std.fm* _Dest, std.cu __unnamed003)
+  {
+    Module1.azn(_First, _Last, _Dest, (std.je*) b);
+  }
+
+  internal static unsafe uint axq(std.fn* b) => (uint) ((*(int*) ((nint) b + 8) - *(int*) b) / 12);
+
+  internal static unsafe uint axr(std.je* A_0) => 357913941;
+
+  internal static unsafe std.jf* bqd(std.fo* b) => (std.jf*) b;
+
+  internal static unsafe void axt(std.fo* b, std.ef* _First, std.ef* _Last, std.ef* _Dest, std.cu __unnamed003)
+  {
+    Module1.azp(_First, _Last, _Dest, (std.jf*) b);
+  }
+
+  internal static unsafe uint axu(std.fo* b) => (uint) ((*(int*) ((nint) b + 8) - *(int*) b) / 12);
+
+  internal static unsafe uint axv(std.jf* A_0) => 357913941;
+
+  internal static unsafe std.jc* bqe(std.ji* b) => (std.jc*) b;
+
+  internal static unsafe std.hf* bpx(std.hv* b) => (std.hf*) b;
+
+  internal static unsafe std.hn* bpy(std.hw* b) => (std.hn*) b;
+
+  internal static unsafe std.jd* bqf(std.jj* b) => (std.jd*) b;
+
+  internal static unsafe std.je* bqg(std.jk* b) => (std.je*) b;
+
+  internal static unsafe std.jf* bqh(std.jl* b) => (std.jf*) b;
+
+  internal static unsafe std.iz* axx(std.iz* b, std._Zero_then_variadic_args_t __unnamed000, std._Facet_base** c)
+  {
+    *(int*) b = *(int*) c;
+    return b;
+  }
+
+  internal static unsafe int axy(sbyte* _First, sbyte* _Last) => (int) (_Last - _First);
+
+  internal static unsafe sbyte* aya(sbyte** _Val) => *_Val;
+
+  internal static unsafe double* ayb(double* _First, double* _Last, double* _Dest)
+  {
+    uint num = (uint) (int) ((nint) _Last - (nint) _First);
+    Module1.memmove((void*) _Dest, (void*) _First, num);
+    return (double*) ((int) num + (nint) _Dest);
+  }
+
+  internal static unsafe double* ayc(double** _Val) => *_Val;
+
+  internal static unsafe uint* ayf(uint* _Ptr) => _Ptr;
+
+  internal static unsafe uint* ayh(uint** _Val) => *_Val;
+
+  internal static unsafe float* ayp(float* _Ptr) => _Ptr;
+
+  internal static unsafe float* ayr(float** _Val) => *_Val;
+
+  internal static unsafe void ayu(std.jy* b)
+  {
+    Module1.aei(*(int*) ((nint) b + 4));
+    *(int*) ((nint) b + 4) = *(int*) ((nint) b + 4) + 24;
+  }
+
+  internal static unsafe std.fm* ayv(std.fm* _Ptr) => _Ptr;
+
+  internal static unsafe void ayw(std.je* __unnamed000, std.fm* _Ptr) => Module1.axk(_Ptr);
+
+  internal static unsafe void ayx(std.jt* b)
+  {
+    std.fm* fmPtr1 = (std.fm*) *(int*) ((nint) b + 4);
+    *(int*) fmPtr1 = 0;
+    *(int*) ((nint) fmPtr1 + 4) = 0;
+    *(int*) ((nint) fmPtr1 + 8) = 0;
+    *(int*) ((nint) b + 4) = *(int*) ((nint) b + 4) + 12;
+  }
+
+  internal static unsafe std.ef* ayy(std.ef* _Ptr) => _Ptr;
+
+  internal static unsafe void ayz(std.jf* __unnamed000, std.ef* _Ptr) => Module1.azv(_Ptr);
+
+  internal static unsafe void aza(std.js* b)
+  {
+    std.ef* efPtr1 = (std.ef*) *(int*) ((nint) b + 4);
+    *(int*) efPtr1 = 0;
+    *(int*) ((nint) efPtr1 + 4) = 0;
+    *(int*) ((nint) efPtr1 + 8) = 0;
+    *(int*) ((nint) b + 4) = *(int*) ((nint) b + 4) + 12;
+  }
+
+  internal static unsafe sbyte* azb(sbyte* _Ptr) => _Ptr;
+
+  internal static uint azc(uint _Count)
+  {
+    if (_Count > 51130563U)
+      Module1.yv();
+    return _Count * 84U;
+  }
+
+  internal static uint azd(uint _Count)
+  {
+    if (_Count > 357913941U)
+      Module1.yv();
+    return _Count * 12U;
+  }
+
+  internal static unsafe uint* azf(uint* _First, uint* _Last, uint* _Dest, std.jc* _Al)
+  {
+    int num = (int) ((nint) _Last - (nint) _First);
+    Module1.memmove((void*) _Dest, (void*) _First, (uint) num);
+    return (uint*) ((num >> 2) * 4 + (nint) _Dest);
+  }
+
+  internal static unsafe uint* azg(uint** _It) => *_It;
+
+  internal static unsafe sbyte* azh(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.hf* _Al)
+  {
+    int num = (int) (_Last - _First);
+    Module1.memmove((void*) _Dest, (void*) _First, (uint) num);
+    return (sbyte*) (num + (nint) _Dest);
+  }
+
+  internal static unsafe sbyte* azi(sbyte** _It) => *_It;
+
+  internal static unsafe eRCM_Kernel.classMain.ProSimDataTable* azk(eRCM_Kernel.classMain.ProSimDataTable** _It) => *_It;
+
+  internal static unsafe float* azl(float* _First, float* _Last, float* _Dest, std.jd* _Al)
+  {
+    int num = (int) ((nint) _Last - (nint) _First);
+    Module1.memmove((void*) _Dest, (void*) _First, (uint) num);
+    return (float*) ((num >> 2) * 4 + (nint) _Dest);
+  }
+
+  internal static unsafe float* azm(float** _It) => *_It;
+
+  internal static unsafe std.fm* azo(std.fm** _It) => *_It;
+
+  internal static unsafe std.ef* azq(std.ef** _It) => *_It;
+
+  internal static unsafe void* azr(std.fm* b, uint A_0)
+  {
+    Module1.axk(b);
+    if ((A_0 & 1U) != 0U)
+      Module1.delete((void*) b, 12U);
+    return (void*) b;
+  }
+
+  internal static unsafe void* azs(std.ef* b, uint A_0)
+  {
+    Module1.azv(b);
+    if ((A_0 & 1U) != 0U)
+      Module1.delete((void*) b, 12U);
+    return (void*) b;
+  }
+
+  internal static unsafe void azt(std.ke* b)
+  {
+    uint num = (uint) *(int*) b;
+    if (num == 0U)
+      return;
+    Module1.ago(num);
+  }
+
+  internal static unsafe void azu(std.ef* b) => Module1.azv(b);
+
+  internal static unsafe std._Facet_base** azw(std._Facet_base** _Arg) => _Arg;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool azx(sbyte** __unnamed000, sbyte* _Val)
+  {
+    sbyte num = *_Val;
+    int num1 = -128 /*0x80*/ <= (int) num && num <= sbyte.MaxValue ? 1 : 0;
+    return (byte) num1 != 0;
+  }
+
+  internal static unsafe double* azy(double* _Arg) => _Arg;
+
+  internal static unsafe void azz(std.gx* __unnamed000, double* _Ptr, double* b) => *_Ptr = *b;
+
+  internal static unsafe std.bq* baa(std.bq* _Arg) => _Arg;
+
+  internal static unsafe std.bq* bai(std.bq* _Arg) => _Arg;
+
+  internal static unsafe void bak(std.hb* __unnamed000, std.bq* _Ptr) => Module1.aei(_Ptr);
+
+  internal static unsafe void bal(std.je* __unnamed000, std.fm* _Ptr)
+  {
+    *(int*) _Ptr = 0;
+    *(int*) ((nint) _Ptr + 4) = 0;
+    *(int*) ((nint) _Ptr + 8) = 0;
+  }
+
+  internal static unsafe void bam(std.jf* __unnamed000, std.ef* _Ptr)
+  {
+    *(int*) _Ptr = 0;
+    *(int*) ((nint) _Ptr + 4) = 0;
+    *(int*) ((nint) _Ptr + 8) = 0;
+  }
+
+  internal static unsafe uint* ban(uint* _Arg) => _Arg;
+
+  internal static unsafe uint* bao(uint* _First, uint* _Last, uint* _Dest)
+  {
+    uint num = (uint) (int) ((nint) _Last - (nint) _First);
+    Module1.memmove((void*) _Dest, (void*) _First, num);
+    return (uint*) ((int) num + (nint) _Dest);
+  }
+
+  internal static unsafe sbyte* baq(sbyte* _First, sbyte* _Last, sbyte* _Dest)
+  {
+    uint num = (uint) (int) (_Last - _First);
+    Module1.memmove((void*) _Dest, (void*) _First, num);
+    return (sbyte*) ((int) num + (nint) _Dest);
+  }
+
+  internal static unsafe eRCM_Kernel.classMain.ProSimDataTable* bas(eRCM_Kernel.classMain.ProSimDataTable* _Arg) => _Arg;
+
+  internal static unsafe void bat(std.jv* b, eRCM_Kernel.classMain.ProSimDataTable* c)
+  {
+    Module1.bag((eRCM_Kernel.classMain.ProSimDataTable*) *(int*) ((nint) b + 4), c);
+    *(int*) ((nint) b + 4) = *(int*) ((nint) b + 4) + 84;
+  }
+
+  internal static unsafe float* bau(float* _Arg) => _Arg;
+
+  internal static unsafe float* bav(float* _First, float* _Last, float* _Dest)
+  {
+    uint num = (uint) (int) ((nint) _Last - (nint) _First);
+    Module1.memmove((void*) _Dest, (void*) _First, num);
+    return (float*) ((int) num + (nint) _Dest);
+  }
+
+  internal static unsafe std.fm* bax(std.fm* _Arg) => _Arg;
+
+  internal static unsafe void bay(std.jt* b, std.fm* c)
+  {
+    Module1.bbc((std.fm*) *(int*) ((nint) b + 4), c);
+    *(int*) ((nint) b + 4) = *(int*) ((nint) b + 4) + 12;
+  }
+
+  internal static unsafe std.ef* baz(std.ef* _Arg) => _Arg;
+
+  internal static unsafe void bba(std.js* b, std.ef* c)
+  {
+    Module1.bbb((std.ef*) *(int*) ((nint) b + 4), c);
+    *(int*) ((nint) b + 4) = *(int*) ((nint) b + 4) + 12;
+  }
+
+  internal static unsafe std.ef* bbb(std.ef* b)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.fm* bbc(std.fm* b)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.fn* bbd(std.fn* b)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.fo* bbe(std.fo* b)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std._Unused_parameter* bbf(std._Unused_parameter* b, std.cu* A_0) => b;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool bbg(
+    sbyte* _Val,
+    std.cu __unnamed001,
+    std.cu __unnamed002,
+    std._Unused_parameter __unnamed003,
+    std.cd __unnamed004)
+  {
+    sbyte num = *_Val;
+    int num1 = -128 /*0x80*/ <= (int) num && num <= sbyte.MaxValue ? 1 : 0;
+    return (byte) num1 != 0;
+  }
+
+  internal static unsafe void* bbh(uint* _It) => (void*) _It;
+
+  internal static unsafe void* bbi(sbyte* _It) => (void*) _It;
+
+  internal static unsafe void* bbj(eRCM_Kernel.classMain.ProSimDataTable* _It) => (void*) _It;
+
+  internal static unsafe void* bbk(float* _It) => (void*) _It;
+
+  internal static unsafe void* bbl(std.fm* _It) => (void*) _It;
+
+  internal static unsafe void* bbm(std.ef* _It) => (void*) _It;
+
+  internal static unsafe uint* bbn(uint* _Arg) => _Arg;
+
+  internal static unsafe void bbo(std.jc* __unnamed000, uint* _Ptr, uint* b) => *_Ptr = *b;
+
+  internal static unsafe sbyte* bbp(sbyte* _Arg) => _Arg;
+
+  internal static unsafe void bbq(std.hf* __unnamed000, sbyte* _Ptr, sbyte* b) => *_Ptr = *b;
+
+  internal static unsafe eRCM_Kernel.classMain.ProSimDataTable* bbr(
+    eRCM_Kernel.classMain.ProSimDataTable* _Arg)
+  {
+    return _Arg;
+  }
+
+  internal static unsafe void bbs(
+    std.hn* __unnamed000,
+    eRCM_Kernel.classMain.ProSimDataTable* _Ptr,
+    eRCM_Kernel.classMain.ProSimDataTable* b)
+  {
+    Module1.bag(_Ptr, b);
+  }
+
+  internal static unsafe float* bbt(float* _Arg) => _Arg;
+
+  internal static unsafe void bbu(std.jd* __unnamed000, float* _Ptr, float* b) => *_Ptr = *b;
+
+  internal static unsafe std.fm* bbv(std.fm* _Arg) => _Arg;
+
+  internal static unsafe void bbw(std.je* __unnamed000, std.fm* _Ptr, std.fm* b) => Module1.bbc(_Ptr, b);
+
+  internal static unsafe std.ef* bbx(std.ef* _Arg) => _Arg;
+
+  internal static unsafe void bby(std.jf* __unnamed000, std.ef* _Ptr, std.ef* b) => Module1.bbb(_Ptr, b);
+
+  internal static unsafe std.ji* bbz(std.ji* b, std._Zero_then_variadic_args_t A_0)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.jj* bca(std.jj* b, std._Zero_then_variadic_args_t A_0)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.jk* bcb(std.jk* b, std._Zero_then_variadic_args_t A_0)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.jl* bcc(std.jl* b, std._Zero_then_variadic_args_t A_0)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.kf* bcd(std.kf* b)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.ef* bbb(std.ef* b, std.ef* _Right)
+  {
+    std.ef* efPtr = _Right;
+    int num1 = *(int*) ((nint) efPtr + 8);
+    std.ef* efPtr1 = (std.ef*) ((nint) efPtr + 8);
+    *(int*) efPtr1 = 0;
+    int num2 = *(int*) ((nint) efPtr + 4);
+    std.ef* efPtr2 = (std.ef*) ((nint) efPtr + 4);
+    *(int*) efPtr2 = 0;
+    int num3 = *(int*) _Right;
+    *(int*) _Right = 0;
+    *(int*) b = num3;
+    *(int*) ((nint) b + 4) = num2;
+    *(int*) ((nint) b + 8) = num1;
+    return b;
+  }
+
+  internal static unsafe std.jc* bce(std.jc* b) => b;
+
+  internal static unsafe std.kg* bcf(std.kg* b)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.fm* bbc(std.fm* b, std.fm* _Right)
+  {
+    std.fm* fmPtr = _Right;
+    int num1 = *(int*) ((nint) fmPtr + 8);
+    std.fm* fmPtr1 = (std.fm*) ((nint) fmPtr + 8);
+    *(int*) fmPtr1 = 0;
+    int num2 = *(int*) ((nint) fmPtr + 4);
+    std.fm* fmPtr2 = (std.fm*) ((nint) fmPtr + 4);
+    *(int*) fmPtr2 = 0;
+    int num3 = *(int*) _Right;
+    *(int*) _Right = 0;
+    *(int*) b = num3;
+    *(int*) ((nint) b + 4) = num2;
+    *(int*) ((nint) b + 8) = num1;
+    return b;
+  }
+
+  internal static unsafe std.jd* bcg(std.jd* b) => b;
+
+  internal static unsafe std.kh* bch(std.kh* b)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.fn* bbd(std.fn* b, std.fn* _Right)
+  {
+    std.fn* fnPtr = _Right;
+    int num1 = *(int*) ((nint) fnPtr + 8);
+    std.fm* fmPtr1 = (std.fm*) ((nint) fnPtr + 8);
+    *(int*) fmPtr1 = 0;
+    int num2 = *(int*) ((nint) fnPtr + 4);
+    std.fm* fmPtr2 = (std.fm*) ((nint) fnPtr + 4);
+    *(int*) fmPtr2 = 0;
+    int num3 = *(int*) _Right;
+    *(int*) _Right = 0;
+    *(int*) b = num3;
+    *(int*) ((nint) b + 4) = num2;
+    *(int*) ((nint) b + 8) = num1;
+    return b;
+  }
+
+  internal static unsafe std.je* bci(std.je* b) => b;
+
+  internal static unsafe std.ki* bcj(std.ki* b)
+  {
+    *(int*) b = 0;
+    *(int*) ((nint) b + 4) = 0;
+    *(int*) ((nint) b + 8) = 0;
+    return b;
+  }
+
+  internal static unsafe std.fo* bbe(std.fo* b, std.fo* _Right)
+  {
+    std.fo* foPtr = _Right;
+    int num1 = *(int*) ((nint) foPtr + 8);
+    std.ef* efPtr1 = (std.ef*) ((nint) foPtr + 8);
+    *(int*) efPtr1 = 0;
+    int num2 = *(int*) ((nint) foPtr + 4);
+    std.ef* efPtr2 = (std.ef*) ((nint) foPtr + 4);
+    *(int*) efPtr2 = 0;
+    int num3 = *(int*) _Right;
+    *(int*) _Right = 0;
+    *(int*) b = num3;
+    *(int*) ((nint) b + 4) = num2;
+    *(int*) ((nint) b + 8) = num1;
+    return b;
+  }
+
+  internal static unsafe std.jf* bck(std.jf* b) => b;
+
+  internal static unsafe std.jc* bcl(std.jc* _Arg) => _Arg;
+
+  internal static unsafe uint* bcm(uint** _Val, void** _New_val)
+  {
+    uint* numPtr1 = *_Val;
+    uint* numPtr2 = *(uint**) _New_val;
+    *(int*) _Val = (int) numPtr2;
+    return numPtr1;
+  }
+
+  internal static unsafe std.ji* bcn(
+    std.ji* b,
+    std._One_then_variadic_args_t __unnamed000,
+    std.jc* _Val1,
+    uint** c,
+    uint** e,
+    uint** f)
+  {
+    *(int*) b = *(int*) c;
+    *(int*) ((nint) b + 4) = *(int*) e;
+    *(int*) ((nint) b + 8) = *(int*) f;
+    return b;
+  }
+
+  internal static unsafe std.jd* bco(std.jd* _Arg) => _Arg;
+
+  internal static unsafe float* bcp(float** _Val, void** _New_val)
+  {
+    float* numPtr1 = *_Val;
+    float* numPtr2 = *(float**) _New_val;
+    *(int*) _Val = (int) numPtr2;
+    return numPtr1;
+  }
+
+  internal static unsafe std.jj* bcq(
+    std.jj* b,
+    std._One_then_variadic_args_t __unnamed000,
+    std.jd* _Val1,
+    float** c,
+    float** e,
+    float** f)
+  {
+    *(int*) b = *(int*) c;
+    *(int*) ((nint) b + 4) = *(int*) e;
+    *(int*) ((nint) b + 8) = *(int*) f;
+    return b;
+  }
+
+  internal static unsafe std.je* bcr(std.je* _Arg) => _Arg;
+
+  internal static unsafe std.fm* bcs(std.fm** _Val, void** _New_val)
+  {
+    std.fm* fmPtr1 = *_Val;
+    std.fm* fmPtr2 = *(std.fm**) _New_val;
+    *(int*) _Val = (int) fmPtr2;
+    return fmPtr1;
+  }
+
+  internal static unsafe std.jk* bct(
+    std.jk* b,
+    std._One_then_variadic_args_t __unnamed000,
+    std.je* _Val1,
+    std.fm** c,
+    std.fm** e,
+    std.fm** f)
+  {
+    *(int*) b = *(int*) c;
+    *(int*) ((nint) b + 4) = *(int*) e;
+    *(int*) ((nint) b + 8) = *(int*) f;
+    return b;
+  }
+
+  internal static unsafe std.jf* bcu(std.jf* _Arg) => _Arg;
+
+  internal static unsafe std.ef* bcv(std.ef** _Val, void** _New_val)
+  {
+    std.ef* efPtr1 = *_Val;
+    std.ef* efPtr2 = *(std.ef**) _New_val;
+    *(int*) _Val = (int) efPtr2;
+    return efPtr1;
+  }
+
+  internal static unsafe std.jl* bcw(
+    std.jl* b,
+    std._One_then_variadic_args_t __unnamed000,
+    std.jf* _Val1,
+    std.ef** c,
+    std.ef** e,
+    std.ef** f)
+  {
+    *(int*) b = *(int*) c;
+    *(int*) ((nint) b + 4) = *(int*) e;
+    *(int*) ((nint) b + 8) = *(int*) f;
+    return b;
+  }
+
+  internal static unsafe std.kf* bcd(std.kf* b, uint* _First, uint* _Last, uint* _End)
+  {
+    *(int*) b = (int) _First;
+    *(int*) ((nint) b + 4) = (int) _Last;
+    *(int*) ((nint) b + 8) = (int) _End;
+    return b;
+  }
+
+  internal static unsafe std.kg* bcf(std.kg* b, float* _First, float* _Last, float* _End)
+  {
+    *(int*) b = (int) _First;
+    *(int*) ((nint) b + 4) = (int) _Last;
+    *(int*) ((nint) b + 8) = (int) _End;
+    return b;
+  }
+
+  internal static unsafe std.kh* bch(std.kh* b, std.fm* _First, std.fm* _Last, std.fm* _End)
+  {
+    *(int*) b = (int) _First;
+    *(int*) ((nint) b + 4) = (int) _Last;
+    *(int*) ((nint) b + 8) = (int) _End;
+    return b;
+  }
+
+  internal static unsafe std.ki* bcj(std.ki* b, std.ef* _First, std.ef* _Last, std.ef* _End)
+  {
+    *(int*) b = (int) _First;
+    *(int*) ((nint) b + 4) = (int) _Last;
+    *(int*) ((nint) b + 8) = (int) _End;
+    return b;
+  }
+
+  internal static unsafe std.jc* bcx(std.jc* _Arg) => _Arg;
+
+  internal static unsafe uint** bcy(uint** _Arg) => _Arg;
+
+  internal static unsafe std.jd* bcz(std.jd* _Arg) => _Arg;
+
+  internal static unsafe float** bda(float** _Arg) => _Arg;
+
+  internal static unsafe std.je* bdb(std.je* _Arg) => _Arg;
+
+  internal static unsafe std.fm** bdc(std.fm** _Arg) => _Arg;
+
+  internal static unsafe std.jf* bdd(std.jf* _Arg) => _Arg;
+
+  internal static unsafe std.ef** bde(std.ef** _Arg) => _Arg;
+
+  internal static unsafe void* @new(
+    uint __unnamed000,
+    void* _Where,
+    j.__clr_placement_new_t __unnamed002)
+  {
+    return _Where;
+  }
+
+  internal static float cosf(float _X) => (float) Math.Cos((double) _X);
+
+  internal static float fabsf(float _X) => (float) Math.Abs((double) _X);
+
+  internal static float logf(float _X) => (float) Math.Log((double) _X);
+
+  internal static float powf(float _X, float _Y) => (float) Math.Pow((double) _X, (double) _Y);
+
+  internal static float sinf(float _X) => (float) Math.Sin((double) _X);
+
+  internal static float abs(float _Xx) => (float) Math.Abs((double) _Xx);
+
+  internal static float cos(float _Xx) => (float) Math.Cos((double) _Xx);
+
+  internal static float log(float _Xx) => (float) Math.Log((double) _Xx);
+
+  internal static float pow(float _Xx, float _Yx) => (float) Math.Pow((double) _Xx, (double) _Yx);
+
+  internal static float sin(float _Xx) => (float) Math.Sin((double) _Xx);
+}
