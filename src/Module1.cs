@@ -523,6 +523,11 @@ internal partial class Module1
         return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasThermalConductivity();
     }
 
+    // °F to K in bga: (yc + °F) * yd.
+    internal const double yc = 459.67;
+
+    internal const double yd = 5.0 / 9.0;
+
     internal static unsafe double bga(eRCM_Kernel.ProSimLibWrapper* b, double TempF)
     {
         if (TempF < 32d) {

@@ -20,6 +20,9 @@ internal static unsafe void bdj(
     *(int*) ((nint) __this + 12) = (int) TheClassNetRodLoadsObj;
   }
 
+  // π/4, the piston-area factor of the lines beside it.
+  internal const double yh = 0.7854;
+
   internal static unsafe void bdk(eRCM_Kernel.MMSUnit* __this)
   {
     int num1 = 0;
@@ -133,7 +136,7 @@ internal static unsafe void bdj(
 
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void delete(void* p0, uint p1);
+  internal static unsafe void delete(void* p0, uint p1) { if (p0 != null) Module1.munmap(p0, (UIntPtr) p1); }
 
   [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -386,6 +389,14 @@ internal static unsafe void bdj(
   }
 
   internal static unsafe eRCM_Kernel.classMain.ProSimDataTable* bas(eRCM_Kernel.classMain.ProSimDataTable* _Arg) => _Arg;
+
+  internal static unsafe eRCM_Kernel.classMain.ProSimDataTable* bag(
+    eRCM_Kernel.classMain.ProSimDataTable* b,
+    eRCM_Kernel.classMain.ProSimDataTable* A_0)
+  {
+    *b = *A_0;
+    return b;
+  }
 
   internal static unsafe void bat(std.jv* b, eRCM_Kernel.classMain.ProSimDataTable* c)
   {

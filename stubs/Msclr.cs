@@ -1,0 +1,30 @@
+// Stand-in for msclr (C++/CLI's marshalling library): gcroot and auto_gcroot, a GCHandle kept in a 32-bit slot.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace msclr
+{
+    // auto_gcroot<SFAStreamCalculator^>
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct oh
+    {
+    }
+
+    // gcroot<SFAStreamCalculator^>
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct oi
+    {
+    }
+}
+
+internal partial class Module1
+{
+    // ~auto_gcroot: disposes the held object, then frees the handle.
+    internal static unsafe void bge(msclr.oh* b)
+    {
+        Module1.bgo(b, null);
+        Module1.bgk((msclr.oi*)b);
+    }
+}
