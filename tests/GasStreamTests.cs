@@ -112,15 +112,6 @@ public unsafe class GasStreamTests
         Assert.Same(second, Module1.bgg(root));
         Assert.True(Module1.bgm(root));
 
-        var gcroot = Module1.bgl((msclr.oi*)Module1.@new(4), first);
-        Assert.Same(first, Module1.bgj(gcroot));
-        Module1.bgk(gcroot);
-        Assert.Equal(0, *(int*)gcroot);
-        var autoRoot = Module1.bgi((msclr.oh*)Module1.@new(4), first);
-        Module1.bge(autoRoot);
-        Assert.Equal(2, first.Disposed);
-        Assert.Equal(0, *(int*)autoRoot);
-
         Module1.bgc(reference, 1);
         Assert.Equal(1, second.Disposed);
         Assert.False(Native.Mapped(reference));

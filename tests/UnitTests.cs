@@ -204,8 +204,7 @@ public unsafe class UnitTests
         }
 
         // Valves that open at the very end of their stroke leave next to nothing: 0.001.
-        var late = new[,] { { 180, 359 }, { 180, 359 } };
-        unit = Build(late, new[,] { { 359, 180 }, { 359, 180 } }, false);
+        unit = Build(new[,] { { 180, 359 }, { 180, 359 } }, new[,] { { 359, 180 }, { 359, 180 } }, false);
         Run(unit);
 
         for (int i = 0; i < 2; i++)
