@@ -67,9 +67,7 @@ public unsafe class GasStreamTests
         Assert.Equal(50, Module1.bfn(null, 1, 0, 14.7, 64.7 / 14.6959488), 4);
         Assert.Equal(373.14, Module1.bfo(null, 0, 1, 212), 6);
         Assert.Equal(212, Module1.bfo(null, 1, 0, 373.15), 6);
-        double kmolPerHour = 1e7 / 24 * 14.65 / (10.7316 * 520) * 0.45359237;
-        Assert.Equal(kmolPerHour, Module1.bfp(null, 0, 1, 19.5, 14.65, 520, 10), 0.01);
-        Assert.Equal(10, Module1.bfp(null, 1, 0, 19.5, 14.65, 520, kmolPerHour), 4);
+        // bfp both ways runs through bek in the wrapper's test.
 
         // Water boils at 212 °F under one atmosphere; below freezing the code gives none.
         Assert.Equal(14.696, Module1.bga(null, 212), 0.01);
