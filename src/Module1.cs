@@ -131,7 +131,7 @@ internal partial class Module1
                         index++;
                         scanCursor = (eRCM_Kernel.MMSUnit*)((byte*)scanCursor + 4);
                     }
-                    while (*((float*)scanCursor) > threshold);
+                    while (index < 360 && *((float*)scanCursor) > threshold);
                 }
                 sample = *((float*)((byte*)b + (index + rowOffset) * 4 + 105088));
                 average = (*((float*)((byte*)b + (index + rowOffset) * 4 + 105084)) + sample) * 0.5f;

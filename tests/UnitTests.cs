@@ -186,6 +186,17 @@ public unsafe class UnitTests
             Near(SuctionVE(i, 0), At(unit, 58308)[i]);
             Near(SuctionVE(i, 1), At(unit, 58348)[i]);
         }
+
+        // The first cylinder's crank end holds discharge pressure to the end of its row, so its suction valve never
+        // opens: 0.001, whatever the next cylinder's row (with an overshoot dip) holds.
+        unit = Build(SuctionOpen, DischargeOpen, true);
+        for (int j = 181; j < 360; j++)
+        {
+            At(unit, 73348)[j] = Pd[0, 1];
+        }
+        Run(unit);
+
+        Assert.Equal(0.001f, At(unit, 58348)[0]);
     }
 
     [Fact]
