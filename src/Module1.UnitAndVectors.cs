@@ -20,117 +20,113 @@ internal static unsafe void bdj(
     *(int*) ((nint) __this + 12) = (int) TheClassNetRodLoadsObj;
   }
 
-  // π/4, the piston-area factor of the lines beside it.
+  // π/4: a piston's area from its diameter squared.
   internal const double yh = 0.7854;
 
   internal static unsafe void bdk(eRCM_Kernel.MMSUnit* __this)
   {
-    int num1 = 0;
-    float num2 = *(float*) ((nint) __this + 80 /*0x50*/) * 0.5f;
-    *(float*) ((nint) __this + 89156) = num2;
-    float num3 = *(float*) ((nint) __this + 84) / num2;
-    *(float*) ((nint) __this + 89160) = num3;
-    *(float*) ((nint) __this + 89164) = num3 * num3;
+    int cylinder = 0;
+    float crankRadius = *(float*) ((nint) __this + 80) * 0.5f;
+    *(float*) ((nint) __this + 89156) = crankRadius;
+    float rodRatio = *(float*) ((nint) __this + 84) / crankRadius;
+    *(float*) ((nint) __this + 89160) = rodRatio;
+    *(float*) ((nint) __this + 89164) = rodRatio * rodRatio;
     if (0 < *(int*) ((nint) __this + 64))
     {
-      eRCM_Kernel.MMSUnit* mmsUnitPtr2 = (eRCM_Kernel.MMSUnit*) ((nint) __this + 260);
+      eRCM_Kernel.MMSUnit* tailRodCursor = (eRCM_Kernel.MMSUnit*) ((nint) __this + 260);
       do
       {
-        float num4 = *(float*) ((nint) mmsUnitPtr2 - 80);
-        float num5 = *(float*) mmsUnitPtr2;
-        double num6 = Math.Pow((double) num4, 2.0);
-        double num7 = Math.Pow((double) num5, 2.0);
-        *(float*) ((nint) mmsUnitPtr2 + 88908) = (float) ((num6 - num7) * 0.7854);
-        float num8 = *(float*) ((nint) mmsUnitPtr2 - 40);
-        double num9 = Math.Pow((double) num8, 2.0);
-        *(float*) ((nint) mmsUnitPtr2 + 88948) = (float) ((num6 - num9) * 0.7854);
-        *(float*) ((nint) mmsUnitPtr2 + 122112) = (float) ((num6 - num7) * Module1.yh * (double) *(float*) ((nint) __this + 80 /*0x50*/) * (1.0 / 1728.0));
-        *(float*) ((nint) mmsUnitPtr2 + 122152) = (float) ((num6 - num9) * Module1.yh * (double) *(float*) ((nint) __this + 80 /*0x50*/) * (1.0 / 1728.0));
-        ++num1;
-        mmsUnitPtr2 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr2 + 4);
+        float bore = *(float*) ((nint) tailRodCursor - 80);
+        float tailRod = *(float*) tailRodCursor;
+        double boreSquared = Math.Pow(bore, 2.0);
+        double tailRodSquared = Math.Pow(tailRod, 2.0);
+        *(float*) ((nint) tailRodCursor + 88908) = (float) ((boreSquared - tailRodSquared) * Module1.yh);
+        float rod = *(float*) ((nint) tailRodCursor - 40);
+        double rodSquared = Math.Pow(rod, 2.0);
+        *(float*) ((nint) tailRodCursor + 88948) = (float) ((boreSquared - rodSquared) * Module1.yh);
+        *(float*) ((nint) tailRodCursor + 122112) = (float) ((boreSquared - tailRodSquared) * Module1.yh * *(float*) ((nint) __this + 80) * (1.0 / 1728.0));
+        *(float*) ((nint) tailRodCursor + 122152) = (float) ((boreSquared - rodSquared) * Module1.yh * *(float*) ((nint) __this + 80) * (1.0 / 1728.0));
+        ++cylinder;
+        tailRodCursor = (eRCM_Kernel.MMSUnit*) ((nint) tailRodCursor + 4);
       }
-      while (num1 < *(int*) ((nint) __this + 64 /*0x40*/));
+      while (cylinder < *(int*) ((nint) __this + 64));
     }
-    eRCM_Kernel.MMSUnit* mmsUnitPtr3 = (eRCM_Kernel.MMSUnit*) ((nint) __this + 119492);
-    uint num10 = 360;
+    eRCM_Kernel.MMSUnit* cosineCursor = (eRCM_Kernel.MMSUnit*) ((nint) __this + 119492);
+    uint degreesLeft = 360;
     do
     {
-      int num11 = 0;
+      int rowCylinder = 0;
       if (0 < *(int*) ((nint) __this + 64))
       {
-        eRCM_Kernel.MMSUnit* mmsUnitPtr4 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr3 - 30244);
-        eRCM_Kernel.MMSUnit* mmsUnitPtr5 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr3 - 14404);
+        eRCM_Kernel.MMSUnit* angleCursor = (eRCM_Kernel.MMSUnit*) ((nint) cosineCursor - 30244);
+        eRCM_Kernel.MMSUnit* travelRatioCursor = (eRCM_Kernel.MMSUnit*) ((nint) cosineCursor - 14404);
         do
         {
-          float num12 = *(float*) ((nint) __this + 89156);
-          float num13 = (float) (((1.0 - Math.Cos((double) (*(float*) mmsUnitPtr4 * 2f))) *
-              (double) (num12 / (*(float*) ((nint) __this + 84) * 4f)) + (double) (1f - *(float*)
-              mmsUnitPtr3)) * (double) num12);
-          *(float*) ((nint) mmsUnitPtr5 - 14400) = num13;
-          *(float*) mmsUnitPtr5 = num13 / *(float*) ((nint) __this + 80);
-          ++num11;
-          mmsUnitPtr5 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr5 + 1440);
+          float travel = (float) (((1.0 - Math.Cos(*(float*) angleCursor * 2f)) *
+              (crankRadius / (*(float*) ((nint) __this + 84) * 4f)) + (1f - *(float*)
+              cosineCursor)) * crankRadius);
+          *(float*) ((nint) travelRatioCursor - 14400) = travel;
+          *(float*) travelRatioCursor = travel / *(float*) ((nint) __this + 80);
+          ++rowCylinder;
+          travelRatioCursor = (eRCM_Kernel.MMSUnit*) ((nint) travelRatioCursor + 1440);
         }
-        while (num11 < *(int*) ((nint) __this + 64));
+        while (rowCylinder < *(int*) ((nint) __this + 64));
       }
-      mmsUnitPtr3 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr3 + 4);
-      --num10;
+      cosineCursor = (eRCM_Kernel.MMSUnit*) ((nint) cosineCursor + 4);
+      --degreesLeft;
     }
-    while (num10 > 0U);
+    while (degreesLeft > 0U);
   }
 
   internal static unsafe void bdn(eRCM_Kernel.MMSUnit* __this)
   {
-    int num1 = 0;
-    if (0 < *(int*) ((nint) __this + 64 /*0x40*/))
+    int cylinder = 0;
+    if (0 < *(int*) ((nint) __this + 64))
     {
-      eRCM_Kernel.MMSUnit* mmsUnitPtr1 = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58068);
-      eRCM_Kernel.MMSUnit* mmsUnitPtr2 = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58948);
+      eRCM_Kernel.MMSUnit* pressureOutput = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58068);
+      eRCM_Kernel.MMSUnit* headEndRow = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58948);
       do
       {
-        float num2 = *(float*) ((nint) mmsUnitPtr2 + 720);
-        *(float*) ((nint) mmsUnitPtr1 + 80) = num2;
-        float num3 = *(float*) mmsUnitPtr2;
-        *(float*) mmsUnitPtr1 = num3;
-        float num4 = *(float*) ((nint) __this + 88);
-        *(float*) ((nint) mmsUnitPtr1 + 29680) = (num3 + num4) / (num2 + num4);
-        float num5 = *(float*) ((nint) mmsUnitPtr2 + 14400);
-        *(float*) ((nint) mmsUnitPtr1 + 120) = num5;
-        float num6 = *(float*) ((nint) mmsUnitPtr2 + 15120);
-        *(float*) ((nint) mmsUnitPtr1 + 40) = num6;
-        float num7 = *(float*) ((nint) __this + 88);
-        *(float*) ((nint) mmsUnitPtr1 + 29720) = (num6 + num7) / (num5 + num7);
-        ++num1;
-        mmsUnitPtr1 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr1 + 4);
-        mmsUnitPtr2 = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr2 + 1440);
+        float headEndSuction = *(float*) ((nint) headEndRow + 720);
+        *(float*) ((nint) pressureOutput + 80) = headEndSuction;
+        float headEndDischarge = *(float*) headEndRow;
+        *(float*) pressureOutput = headEndDischarge;
+        float atmosphericPressure = *(float*) ((nint) __this + 88);
+        *(float*) ((nint) pressureOutput + 29680) = (headEndDischarge + atmosphericPressure) / (headEndSuction + atmosphericPressure);
+        float crankEndSuction = *(float*) ((nint) headEndRow + 14400);
+        *(float*) ((nint) pressureOutput + 120) = crankEndSuction;
+        float crankEndDischarge = *(float*) ((nint) headEndRow + 15120);
+        *(float*) ((nint) pressureOutput + 40) = crankEndDischarge;
+        *(float*) ((nint) pressureOutput + 29720) = (crankEndDischarge + atmosphericPressure) / (crankEndSuction + atmosphericPressure);
+        ++cylinder;
+        pressureOutput = (eRCM_Kernel.MMSUnit*) ((nint) pressureOutput + 4);
+        headEndRow = (eRCM_Kernel.MMSUnit*) ((nint) headEndRow + 1440);
       }
-      while (num1 < *(int*) ((nint) __this + 64));
+      while (cylinder < *(int*) ((nint) __this + 64));
     }
   }
 
   internal static unsafe void bdp(eRCM_Kernel.MMSUnit* __this)
   {
-    int num1 = 0;
+    int cylinder = 0;
     if (0 < *(int*) ((nint) __this + 64))
     {
-      eRCM_Kernel.MMSUnit* mmsUnitPtr = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58908);
+      eRCM_Kernel.MMSUnit* kCursor = (eRCM_Kernel.MMSUnit*) ((nint) __this + 58908);
       do
       {
-        float num2 = *(float*) ((nint) mmsUnitPtr + 28840);
-        float num3 = *(float*) mmsUnitPtr;
-        float num4 = (num3 - 1f) / num3;
-        float num5 = num4;
-        double num6 = Math.Pow((double) num2, (double) num5);
-        float num7 = *(float*) ((nint) mmsUnitPtr - 58808) + 460f;
-        *(float*) ((nint) mmsUnitPtr - 520) = (float) num6 * num7 - 460f;
-        float num8 = *(float*) ((nint) mmsUnitPtr + 28880);
-        float num9 = num4;
-        double num10 = Math.Pow((double) num8, (double) num9);
-        *(float*) ((nint) mmsUnitPtr - 480) = (float) num10 * num7 - 460f;
-        ++num1;
-        mmsUnitPtr = (eRCM_Kernel.MMSUnit*) ((nint) mmsUnitPtr + 4);
+        float headEndRatio = *(float*) ((nint) kCursor + 28840);
+        float k = *(float*) kCursor;
+        float exponent = (k - 1f) / k;
+        double headEndTemperatureRatio = Math.Pow(headEndRatio, exponent);
+        float suctionTemperatureR = *(float*) ((nint) kCursor - 58808) + 460f;
+        *(float*) ((nint) kCursor - 520) = (float) headEndTemperatureRatio * suctionTemperatureR - 460f;
+        float crankEndRatio = *(float*) ((nint) kCursor + 28880);
+        double crankEndTemperatureRatio = Math.Pow(crankEndRatio, exponent);
+        *(float*) ((nint) kCursor - 480) = (float) crankEndTemperatureRatio * suctionTemperatureR - 460f;
+        ++cylinder;
+        kCursor = (eRCM_Kernel.MMSUnit*) ((nint) kCursor + 4);
       }
-      while (num1 < *(int*) ((nint) __this + 64));
+      while (cylinder < *(int*) ((nint) __this + 64));
     }
   }
 
