@@ -15,15 +15,15 @@ internal partial class Module1
         float sample;
         float average;
         float curveAverage;
-        float firstResult;
-        float secondResult;
+        float suctionEfficiency;
+        float dischargeEfficiency;
         double clamped;
         eRCM_Kernel.MMSUnit* output;
-        eRCM_Kernel.MMSUnit* secondOutput;
+        eRCM_Kernel.MMSUnit* suctionOutput;
         eRCM_Kernel.MMSUnit* referenceCursor;
         eRCM_Kernel.MMSUnit* compareCursor;
         eRCM_Kernel.MMSUnit* scanCursor;
-        int unitIndex = 0;
+        int cylinder = 0;
         if (0 < *((int*)((byte*)b + 64)))
         {
             rowOffset = 0;
@@ -53,15 +53,15 @@ internal partial class Module1
                 curveAverage = (*((float*)((byte*)b + (index + rowOffset) * 4 + 58948)) + *((float*)((byte*)b + (index + rowOffset) * 4 + 58944))) * 0.5f;
                 if (curveAverage > threshold)
                 {
-                    firstResult = 1f - sample;
-                    secondOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
-                    *((float*)secondOutput) = firstResult;
+                    suctionEfficiency = 1f - sample;
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
+                    *((float*)suctionOutput) = suctionEfficiency;
                 }
                 else
                 {
-                    firstResult = 1f - average;
-                    secondOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
-                    *((float*)secondOutput) = firstResult;
+                    suctionEfficiency = 1f - average;
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
+                    *((float*)suctionOutput) = suctionEfficiency;
                 }
                 index = 184;
                 threshold = *((float*)((byte*)referenceCursor - 720));
@@ -84,35 +84,35 @@ internal partial class Module1
                 curveAverage = (*((float*)((byte*)b + (index + rowOffset) * 4 + 58948)) + *((float*)((byte*)b + (index + rowOffset) * 4 + 58944))) * 0.5f;
                 if (curveAverage >= threshold)
                 {
-                    secondResult = average;
+                    dischargeEfficiency = average;
                     *((float*)output) = average;
                 }
                 else
                 {
-                    secondResult = sample;
+                    dischargeEfficiency = sample;
                     *((float*)output) = sample;
                 }
-                clamped = firstResult;
+                clamped = suctionEfficiency;
                 if (0.001 > clamped)
                 {
                     clamped = 0.001;
                 }
-                *((float*)secondOutput) = (float)clamped;
-                clamped = secondResult;
+                *((float*)suctionOutput) = (float)clamped;
+                clamped = dischargeEfficiency;
                 if (0.001 > clamped)
                 {
                     clamped = 0.001;
                 }
                 *((float*)output) = (float)clamped;
-                unitIndex++;
+                cylinder++;
                 output = (eRCM_Kernel.MMSUnit*)((byte*)output + 4);
                 rowOffset += 360;
                 compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)compareCursor + 1440);
                 referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)referenceCursor + 1440);
             }
-            while (unitIndex < *((int*)((byte*)b + 64)));
+            while (cylinder < *((int*)((byte*)b + 64)));
         }
-        unitIndex = 0;
+        cylinder = 0;
         if (0 < *((int*)((byte*)b + 64)))
         {
             rowOffset = 0;
@@ -138,15 +138,15 @@ internal partial class Module1
                 curveAverage = (*((float*)((byte*)b + (index + rowOffset) * 4 + 73348)) + *((float*)((byte*)b + (index + rowOffset) * 4 + 73344))) * 0.5f;
                 if (curveAverage <= threshold)
                 {
-                    firstResult = average;
-                    secondOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
-                    *((float*)secondOutput) = average;
+                    suctionEfficiency = average;
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
+                    *((float*)suctionOutput) = average;
                 }
                 else
                 {
-                    firstResult = sample;
-                    secondOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
-                    *((float*)secondOutput) = sample;
+                    suctionEfficiency = sample;
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
+                    *((float*)suctionOutput) = sample;
                 }
                 index = 2;
                 threshold = *((float*)((byte*)referenceCursor + 720));
@@ -165,33 +165,33 @@ internal partial class Module1
                 curveAverage = (*((float*)((byte*)b + (index + rowOffset) * 4 + 73348)) + *((float*)((byte*)b + (index + rowOffset) * 4 + 73344))) * 0.5f;
                 if (curveAverage >= threshold)
                 {
-                    secondResult = 1f - average;
-                    *((float*)output) = secondResult;
+                    dischargeEfficiency = 1f - average;
+                    *((float*)output) = dischargeEfficiency;
                 }
                 else
                 {
-                    secondResult = 1f - sample;
-                    *((float*)output) = secondResult;
+                    dischargeEfficiency = 1f - sample;
+                    *((float*)output) = dischargeEfficiency;
                 }
-                clamped = firstResult;
+                clamped = suctionEfficiency;
                 if (0.001 > clamped)
                 {
                     clamped = 0.001;
                 }
-                *((float*)secondOutput) = (float)clamped;
-                clamped = secondResult;
+                *((float*)suctionOutput) = (float)clamped;
+                clamped = dischargeEfficiency;
                 if (0.001 > clamped)
                 {
                     clamped = 0.001;
                 }
                 *((float*)output) = (float)clamped;
-                unitIndex++;
+                cylinder++;
                 output = (eRCM_Kernel.MMSUnit*)((byte*)output + 4);
                 rowOffset += 360;
                 compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)compareCursor + 1440);
                 referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)referenceCursor + 1440);
             }
-            while (unitIndex < *((int*)((byte*)b + 64)));
+            while (cylinder < *((int*)((byte*)b + 64)));
         }
         return;
     }
@@ -200,32 +200,32 @@ internal partial class Module1
     {
         eRCM_Kernel.MMSUnit* cursor;
         float exponent;
-        int unitIndex = 0;
+        int cylinder = 0;
         if (0 < *((int*)((byte*)b + 64)))
         {
             cursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 87748);
             do
             {
-                float exponentBase = *((float*)((byte*)cursor - 28840));
-                float firstRatio = *((float*)cursor);
-                exponent = 1f / exponentBase;
-                float firstSuction = (1f - *((float*)((byte*)cursor - 29440))) / ((float)Math.Pow((double)firstRatio, (double)exponent) - 1f);
-                *((float*)((byte*)cursor - 29040)) = firstSuction;
-                float firstInverse = 1f / firstRatio;
-                float firstDischarge = ((float)Math.Pow((double)firstInverse, (double)exponent) - *((float*)((byte*)cursor - 29520))) / (1f - (float)Math.Pow((double)firstInverse, (double)exponent));
-                *((float*)((byte*)cursor - 28960)) = firstDischarge;
-                float secondRatio = *((float*)((byte*)cursor + 40));
-                float secondSuction = (1f - *((float*)((byte*)cursor - 29400))) / ((float)Math.Pow((double)secondRatio, (double)exponent) - 1f);
-                *((float*)((byte*)cursor - 29000)) = secondSuction;
-                float secondInverse = 1f / secondRatio;
-                float secondDischarge = ((float)Math.Pow((double)secondInverse, (double)exponent) - *((float*)((byte*)cursor - 29480))) / (1f - (float)Math.Pow((double)secondInverse, (double)exponent));
-                *((float*)((byte*)cursor - 28920)) = secondDischarge;
-                *((float*)((byte*)cursor - 29120)) = (firstDischarge + firstSuction) * 0.5f;
-                *((float*)((byte*)cursor - 29080)) = (secondDischarge + secondSuction) * 0.5f;
-                unitIndex++;
+                float k = *((float*)((byte*)cursor - 28840));
+                float headEndRatio = *((float*)cursor);
+                exponent = 1f / k;
+                float headEndSuctionClearance = (1f - *((float*)((byte*)cursor - 29440))) / ((float)Math.Pow(headEndRatio, exponent) - 1f);
+                *((float*)((byte*)cursor - 29040)) = headEndSuctionClearance;
+                float headEndInverseRatio = 1f / headEndRatio;
+                float headEndDischargeClearance = ((float)Math.Pow(headEndInverseRatio, exponent) - *((float*)((byte*)cursor - 29520))) / (1f - (float)Math.Pow(headEndInverseRatio, exponent));
+                *((float*)((byte*)cursor - 28960)) = headEndDischargeClearance;
+                float crankEndRatio = *((float*)((byte*)cursor + 40));
+                float crankEndSuctionClearance = (1f - *((float*)((byte*)cursor - 29400))) / ((float)Math.Pow(crankEndRatio, exponent) - 1f);
+                *((float*)((byte*)cursor - 29000)) = crankEndSuctionClearance;
+                float crankEndInverseRatio = 1f / crankEndRatio;
+                float crankEndDischargeClearance = ((float)Math.Pow(crankEndInverseRatio, exponent) - *((float*)((byte*)cursor - 29480))) / (1f - (float)Math.Pow(crankEndInverseRatio, exponent));
+                *((float*)((byte*)cursor - 28920)) = crankEndDischargeClearance;
+                *((float*)((byte*)cursor - 29120)) = (headEndDischargeClearance + headEndSuctionClearance) * 0.5f;
+                *((float*)((byte*)cursor - 29080)) = (crankEndDischargeClearance + crankEndSuctionClearance) * 0.5f;
+                cylinder++;
                 cursor = (eRCM_Kernel.MMSUnit*)((byte*)cursor + 4);
             }
-            while (unitIndex < *((int*)((byte*)b + 64)));
+            while (cylinder < *((int*)((byte*)b + 64)));
         }
         return;
     }
@@ -236,7 +236,7 @@ internal partial class Module1
         float dischargeCapacity;
         float suctionCapacity;
         float innerSquared;
-        int unitIndex = 0;
+        int cylinder = 0;
         if (0 < *((int*)((byte*)b + 64)))
         {
             cursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 260);
@@ -246,7 +246,7 @@ internal partial class Module1
                 float outerSquared = outerDiameter * outerDiameter;
                 float innerDiameter = *((float*)cursor);
                 innerSquared = innerDiameter * innerDiameter;
-                double displacement = (outerSquared - innerSquared) * 0.7854 * *((float*)((byte*)b + 80)) * 0.0005787037037037037;
+                double displacement = (outerSquared - innerSquared) * Module1.yh * *((float*)((byte*)b + 80)) * 0.0005787037037037037;
                 double speed = *((int*)((byte*)b + 72));
                 float atmosphericPressure = *((float*)((byte*)b + 88));
                 float inverseBasePressure = 1f / *((float*)((byte*)b + 92));
@@ -266,14 +266,9 @@ internal partial class Module1
                 }
                 float secondInnerDiameter = *((float*)((byte*)cursor - 40));
                 innerSquared = secondInnerDiameter * secondInnerDiameter;
-                double secondDisplacement = (outerSquared - innerSquared) * 0.7854 * *((float*)((byte*)b + 80)) * 0.0005787037037037037;
-                double secondSpeed = *((int*)((byte*)b + 72));
-                float secondAtmosphericPressure = *((float*)((byte*)b + 88));
-                float secondInverseBasePressure = 1f / *((float*)((byte*)b + 92));
-                float secondBaseTemperatureR = *((float*)((byte*)b + 96)) + 460f;
-                float secondCorrectionFactor = *((float*)((byte*)b + 87988));
-                suctionCapacity = (float)(*((float*)((byte*)cursor + 58088)) * secondDisplacement * secondSpeed * 0.00144 * ((*((float*)((byte*)cursor + 57928)) + secondAtmosphericPressure) * secondInverseBasePressure) * (inverseSuctionTemperatureR * secondBaseTemperatureR * secondCorrectionFactor) / *((float*)((byte*)cursor + 87608)));
-                dischargeCapacity = (float)(*((float*)((byte*)cursor + 58008)) * secondDisplacement * secondSpeed * 0.00144 * ((*((float*)((byte*)cursor + 57848)) + secondAtmosphericPressure) * secondInverseBasePressure) * (secondBaseTemperatureR / (*((float*)((byte*)cursor + 58168)) + 460f) * secondCorrectionFactor) / *((float*)((byte*)cursor + 87688)));
+                double secondDisplacement = (outerSquared - innerSquared) * Module1.yh * *((float*)((byte*)b + 80)) * 0.0005787037037037037;
+                suctionCapacity = (float)(*((float*)((byte*)cursor + 58088)) * secondDisplacement * speed * 0.00144 * ((*((float*)((byte*)cursor + 57928)) + atmosphericPressure) * inverseBasePressure) * (inverseSuctionTemperatureR * baseTemperatureR * correctionFactor) / *((float*)((byte*)cursor + 87608)));
+                dischargeCapacity = (float)(*((float*)((byte*)cursor + 58008)) * secondDisplacement * speed * 0.00144 * ((*((float*)((byte*)cursor + 57848)) + atmosphericPressure) * inverseBasePressure) * (baseTemperatureR / (*((float*)((byte*)cursor + 58168)) + 460f) * correctionFactor) / *((float*)((byte*)cursor + 87688)));
                 *((float*)((byte*)cursor + 58248)) = suctionCapacity / dischargeCapacity;
                 if (suctionCapacity < dischargeCapacity)
                 {
@@ -283,10 +278,10 @@ internal partial class Module1
                 {
                     *((float*)((byte*)cursor + 58328)) = dischargeCapacity;
                 }
-                unitIndex++;
+                cylinder++;
                 cursor = (eRCM_Kernel.MMSUnit*)((byte*)cursor + 4);
             }
-            while (unitIndex < *((int*)((byte*)b + 64)));
+            while (cylinder < *((int*)((byte*)b + 64)));
         }
         return;
     }
@@ -305,7 +300,7 @@ internal partial class Module1
         uint firstRemaining;
         float speed;
         float stroke;
-        int unitIndex = 0;
+        int cylinder = 0;
         if (0 < *((int*)((byte*)b + 64)))
         {
             pressureRow = (eRCM_Kernel.MMSUnit*)((byte*)b + 73348);
@@ -329,7 +324,7 @@ internal partial class Module1
                     firstRemaining = firstRemaining - 1u;
                 }
                 while (firstRemaining > 0u);
-                *((float*)output) = (float)Math.Abs((double)work);
+                *((float*)output) = Math.Abs(work);
                 work = 0f;
                 stroke = *((float*)((byte*)b + 80));
                 secondAreaFactor = *((float*)((byte*)output + 31220));
@@ -346,12 +341,12 @@ internal partial class Module1
                     secondRemaining = secondRemaining - 1u;
                 }
                 while (secondRemaining > 0u);
-                *((float*)((byte*)output + 40)) = (float)Math.Abs((double)work);
-                unitIndex++;
+                *((float*)((byte*)output + 40)) = Math.Abs(work);
+                cylinder++;
                 output = (eRCM_Kernel.MMSUnit*)((byte*)output + 4);
                 pressureRow = (eRCM_Kernel.MMSUnit*)((byte*)pressureRow + 1440);
             }
-            while (unitIndex < *((int*)((byte*)b + 64)));
+            while (cylinder < *((int*)((byte*)b + 64)));
         }
         return;
     }
@@ -363,7 +358,7 @@ internal partial class Module1
 
     internal static double bdy(float _Left, int _Right)
     {
-        return Math.Pow((double)_Left, (double)_Right);
+        return Math.Pow(_Left, _Right);
     }
 
     internal static unsafe void bea(eRCM_Kernel.ProSimLibWrapper* b, [MarshalAs(UnmanagedType.U1)] bool Value)
@@ -622,7 +617,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bgm(msclr.oh* b)
     {
-        return (Module1.bgj((msclr.oi*)b) != null ? 1 : 0) != 0;
+        return Module1.bgj((msclr.oi*)b) != null;
     }
 
     internal static unsafe msclr.oh* bgn(msclr.oh* b, SFAStreamCalculator.SFAStreamCalculator _right)
@@ -633,9 +628,9 @@ internal partial class Module1
 
     internal static unsafe void bgo(msclr.oh* b, SFAStreamCalculator.SFAStreamCalculator _new_ptr)
     {
-        if ((object)Module1.bgj((msclr.oi*)b) != (object)_new_ptr)
+        if (Module1.bgj((msclr.oi*)b) != _new_ptr)
         {
-            if ((Module1.bgj((msclr.oi*)b) == null ? 0 : 1) != 0)
+            if (Module1.bgj((msclr.oi*)b) != null)
             {
                 System.IDisposable dispose = Module1.bgj((msclr.oi*)b) as System.IDisposable;
                 if (dispose != null)
@@ -660,12 +655,12 @@ internal partial class Module1
 
     internal static double bgq(int _Left)
     {
-        return Math.Log((double)_Left);
+        return Math.Log(_Left);
     }
 
     internal static double bgr(int _Left, double _Right)
     {
-        return Math.Pow((double)_Left, _Right);
+        return Math.Pow(_Left, _Right);
     }
 
     internal static unsafe void bgs(std.ed* b, uint _Newsize, double* _Val)
@@ -760,7 +755,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe int bhg(void* cookie)
     {
-        System.GC.KeepAlive(2147483647);
+        System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
@@ -896,7 +891,7 @@ internal partial class Module1
         }
         catch
         {
-            Module1.bha(innerException, (System.Exception)null);
+            Module1.bha(innerException, null);
         }
         return;
     }
