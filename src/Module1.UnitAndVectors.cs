@@ -212,9 +212,9 @@ internal static unsafe void bdj(
 
   internal static unsafe double* ayb(double* _First, double* _Last, double* _Dest)
   {
-    uint num = (uint) (int) ((nint) _Last - (nint) _First);
-    Module1.memmove((void*) _Dest, (void*) _First, num);
-    return (double*) ((int) num + (nint) _Dest);
+    uint byteCount = (uint) (int) ((nint) _Last - (nint) _First);
+    Module1.memmove(_Dest, _First, byteCount);
+    return (double*) ((int) byteCount + (nint) _Dest);
   }
 
   internal static unsafe double* ayc(double** _Val) => *_Val;
@@ -277,18 +277,18 @@ internal static unsafe void bdj(
 
   internal static unsafe uint* azf(uint* _First, uint* _Last, uint* _Dest, std.jc* _Al)
   {
-    int num = (int) ((nint) _Last - (nint) _First);
-    Module1.memmove((void*) _Dest, (void*) _First, (uint) num);
-    return (uint*) ((num >> 2) * 4 + (nint) _Dest);
+    int byteCount = (int) ((nint) _Last - (nint) _First);
+    Module1.memmove(_Dest, _First, (uint) byteCount);
+    return (uint*) ((byteCount >> 2) * 4 + (nint) _Dest);
   }
 
   internal static unsafe uint* azg(uint** _It) => *_It;
 
   internal static unsafe sbyte* azh(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.hf* _Al)
   {
-    int num = (int) (_Last - _First);
-    Module1.memmove((void*) _Dest, (void*) _First, (uint) num);
-    return (sbyte*) (num + (nint) _Dest);
+    int byteCount = (int) (_Last - _First);
+    Module1.memmove(_Dest, _First, (uint) byteCount);
+    return (sbyte*) (byteCount + (nint) _Dest);
   }
 
   internal static unsafe sbyte* azi(sbyte** _It) => *_It;
@@ -297,9 +297,9 @@ internal static unsafe void bdj(
 
   internal static unsafe float* azl(float* _First, float* _Last, float* _Dest, std.jd* _Al)
   {
-    int num = (int) ((nint) _Last - (nint) _First);
-    Module1.memmove((void*) _Dest, (void*) _First, (uint) num);
-    return (float*) ((num >> 2) * 4 + (nint) _Dest);
+    int byteCount = (int) ((nint) _Last - (nint) _First);
+    Module1.memmove(_Dest, _First, (uint) byteCount);
+    return (float*) ((byteCount >> 2) * 4 + (nint) _Dest);
   }
 
   internal static unsafe float* azm(float** _It) => *_It;
@@ -312,24 +312,24 @@ internal static unsafe void bdj(
   {
     Module1.axk(b);
     if ((A_0 & 1U) != 0U)
-      Module1.delete((void*) b, 12U);
-    return (void*) b;
+      Module1.delete(b, 12U);
+    return b;
   }
 
   internal static unsafe void* azs(std.ef* b, uint A_0)
   {
     Module1.azv(b);
     if ((A_0 & 1U) != 0U)
-      Module1.delete((void*) b, 12U);
-    return (void*) b;
+      Module1.delete(b, 12U);
+    return b;
   }
 
   internal static unsafe void azt(std.ke* b)
   {
-    uint num = (uint) *(int*) b;
-    if (num == 0U)
+    uint address = (uint) *(int*) b;
+    if (address == 0U)
       return;
-    Module1.ago(num);
+    Module1.ago(address);
   }
 
   internal static unsafe void azu(std.ef* b) => Module1.azv(b);
@@ -339,9 +339,7 @@ internal static unsafe void bdj(
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool azx(sbyte** __unnamed000, sbyte* _Val)
   {
-    sbyte num = *_Val;
-    int num1 = -128 /*0x80*/ <= (int) num && num <= sbyte.MaxValue ? 1 : 0;
-    return (byte) num1 != 0;
+    return sbyte.MinValue <= *_Val && *_Val <= sbyte.MaxValue;
   }
 
   internal static unsafe double* azy(double* _Arg) => _Arg;
@@ -372,16 +370,16 @@ internal static unsafe void bdj(
 
   internal static unsafe uint* bao(uint* _First, uint* _Last, uint* _Dest)
   {
-    uint num = (uint) (int) ((nint) _Last - (nint) _First);
-    Module1.memmove((void*) _Dest, (void*) _First, num);
-    return (uint*) ((int) num + (nint) _Dest);
+    uint byteCount = (uint) (int) ((nint) _Last - (nint) _First);
+    Module1.memmove(_Dest, _First, byteCount);
+    return (uint*) ((int) byteCount + (nint) _Dest);
   }
 
   internal static unsafe sbyte* baq(sbyte* _First, sbyte* _Last, sbyte* _Dest)
   {
-    uint num = (uint) (int) (_Last - _First);
-    Module1.memmove((void*) _Dest, (void*) _First, num);
-    return (sbyte*) ((int) num + (nint) _Dest);
+    uint byteCount = (uint) (int) (_Last - _First);
+    Module1.memmove(_Dest, _First, byteCount);
+    return (sbyte*) ((int) byteCount + (nint) _Dest);
   }
 
   internal static unsafe eRCM_Kernel.classMain.ProSimDataTable* bas(eRCM_Kernel.classMain.ProSimDataTable* _Arg) => _Arg;
@@ -404,9 +402,9 @@ internal static unsafe void bdj(
 
   internal static unsafe float* bav(float* _First, float* _Last, float* _Dest)
   {
-    uint num = (uint) (int) ((nint) _Last - (nint) _First);
-    Module1.memmove((void*) _Dest, (void*) _First, num);
-    return (float*) ((int) num + (nint) _Dest);
+    uint byteCount = (uint) (int) ((nint) _Last - (nint) _First);
+    Module1.memmove(_Dest, _First, byteCount);
+    return (float*) ((int) byteCount + (nint) _Dest);
   }
 
   internal static unsafe std.fm* bax(std.fm* _Arg) => _Arg;
@@ -467,22 +465,20 @@ internal static unsafe void bdj(
     std._Unused_parameter __unnamed003,
     std.cd __unnamed004)
   {
-    sbyte num = *_Val;
-    int num1 = -128 /*0x80*/ <= (int) num && num <= sbyte.MaxValue ? 1 : 0;
-    return (byte) num1 != 0;
+    return sbyte.MinValue <= *_Val && *_Val <= sbyte.MaxValue;
   }
 
-  internal static unsafe void* bbh(uint* _It) => (void*) _It;
+  internal static unsafe void* bbh(uint* _It) => _It;
 
-  internal static unsafe void* bbi(sbyte* _It) => (void*) _It;
+  internal static unsafe void* bbi(sbyte* _It) => _It;
 
-  internal static unsafe void* bbj(eRCM_Kernel.classMain.ProSimDataTable* _It) => (void*) _It;
+  internal static unsafe void* bbj(eRCM_Kernel.classMain.ProSimDataTable* _It) => _It;
 
-  internal static unsafe void* bbk(float* _It) => (void*) _It;
+  internal static unsafe void* bbk(float* _It) => _It;
 
-  internal static unsafe void* bbl(std.fm* _It) => (void*) _It;
+  internal static unsafe void* bbl(std.fm* _It) => _It;
 
-  internal static unsafe void* bbm(std.ef* _It) => (void*) _It;
+  internal static unsafe void* bbm(std.ef* _It) => _It;
 
   internal static unsafe uint* bbn(uint* _Arg) => _Arg;
 
@@ -560,18 +556,15 @@ internal static unsafe void bdj(
 
   internal static unsafe std.ef* bbb(std.ef* b, std.ef* _Right)
   {
-    std.ef* efPtr = _Right;
-    int num1 = *(int*) ((nint) efPtr + 8);
-    std.ef* efPtr1 = (std.ef*) ((nint) efPtr + 8);
-    *(int*) efPtr1 = 0;
-    int num2 = *(int*) ((nint) efPtr + 4);
-    std.ef* efPtr2 = (std.ef*) ((nint) efPtr + 4);
-    *(int*) efPtr2 = 0;
-    int num3 = *(int*) _Right;
+    int end = *(int*) ((nint) _Right + 8);
+    *(int*) ((nint) _Right + 8) = 0;
+    int last = *(int*) ((nint) _Right + 4);
+    *(int*) ((nint) _Right + 4) = 0;
+    int first = *(int*) _Right;
     *(int*) _Right = 0;
-    *(int*) b = num3;
-    *(int*) ((nint) b + 4) = num2;
-    *(int*) ((nint) b + 8) = num1;
+    *(int*) b = first;
+    *(int*) ((nint) b + 4) = last;
+    *(int*) ((nint) b + 8) = end;
     return b;
   }
 
@@ -587,18 +580,15 @@ internal static unsafe void bdj(
 
   internal static unsafe std.fm* bbc(std.fm* b, std.fm* _Right)
   {
-    std.fm* fmPtr = _Right;
-    int num1 = *(int*) ((nint) fmPtr + 8);
-    std.fm* fmPtr1 = (std.fm*) ((nint) fmPtr + 8);
-    *(int*) fmPtr1 = 0;
-    int num2 = *(int*) ((nint) fmPtr + 4);
-    std.fm* fmPtr2 = (std.fm*) ((nint) fmPtr + 4);
-    *(int*) fmPtr2 = 0;
-    int num3 = *(int*) _Right;
+    int end = *(int*) ((nint) _Right + 8);
+    *(int*) ((nint) _Right + 8) = 0;
+    int last = *(int*) ((nint) _Right + 4);
+    *(int*) ((nint) _Right + 4) = 0;
+    int first = *(int*) _Right;
     *(int*) _Right = 0;
-    *(int*) b = num3;
-    *(int*) ((nint) b + 4) = num2;
-    *(int*) ((nint) b + 8) = num1;
+    *(int*) b = first;
+    *(int*) ((nint) b + 4) = last;
+    *(int*) ((nint) b + 8) = end;
     return b;
   }
 
@@ -614,18 +604,15 @@ internal static unsafe void bdj(
 
   internal static unsafe std.fn* bbd(std.fn* b, std.fn* _Right)
   {
-    std.fn* fnPtr = _Right;
-    int num1 = *(int*) ((nint) fnPtr + 8);
-    std.fm* fmPtr1 = (std.fm*) ((nint) fnPtr + 8);
-    *(int*) fmPtr1 = 0;
-    int num2 = *(int*) ((nint) fnPtr + 4);
-    std.fm* fmPtr2 = (std.fm*) ((nint) fnPtr + 4);
-    *(int*) fmPtr2 = 0;
-    int num3 = *(int*) _Right;
+    int end = *(int*) ((nint) _Right + 8);
+    *(int*) ((nint) _Right + 8) = 0;
+    int last = *(int*) ((nint) _Right + 4);
+    *(int*) ((nint) _Right + 4) = 0;
+    int first = *(int*) _Right;
     *(int*) _Right = 0;
-    *(int*) b = num3;
-    *(int*) ((nint) b + 4) = num2;
-    *(int*) ((nint) b + 8) = num1;
+    *(int*) b = first;
+    *(int*) ((nint) b + 4) = last;
+    *(int*) ((nint) b + 8) = end;
     return b;
   }
 
@@ -641,18 +628,15 @@ internal static unsafe void bdj(
 
   internal static unsafe std.fo* bbe(std.fo* b, std.fo* _Right)
   {
-    std.fo* foPtr = _Right;
-    int num1 = *(int*) ((nint) foPtr + 8);
-    std.ef* efPtr1 = (std.ef*) ((nint) foPtr + 8);
-    *(int*) efPtr1 = 0;
-    int num2 = *(int*) ((nint) foPtr + 4);
-    std.ef* efPtr2 = (std.ef*) ((nint) foPtr + 4);
-    *(int*) efPtr2 = 0;
-    int num3 = *(int*) _Right;
+    int end = *(int*) ((nint) _Right + 8);
+    *(int*) ((nint) _Right + 8) = 0;
+    int last = *(int*) ((nint) _Right + 4);
+    *(int*) ((nint) _Right + 4) = 0;
+    int first = *(int*) _Right;
     *(int*) _Right = 0;
-    *(int*) b = num3;
-    *(int*) ((nint) b + 4) = num2;
-    *(int*) ((nint) b + 8) = num1;
+    *(int*) b = first;
+    *(int*) ((nint) b + 4) = last;
+    *(int*) ((nint) b + 8) = end;
     return b;
   }
 
@@ -662,10 +646,10 @@ internal static unsafe void bdj(
 
   internal static unsafe uint* bcm(uint** _Val, void** _New_val)
   {
-    uint* numPtr1 = *_Val;
-    uint* numPtr2 = *(uint**) _New_val;
-    *(int*) _Val = (int) numPtr2;
-    return numPtr1;
+    uint* oldValue = *_Val;
+    uint* newValue = *(uint**) _New_val;
+    *(int*) _Val = (int) newValue;
+    return oldValue;
   }
 
   internal static unsafe std.ji* bcn(
@@ -686,10 +670,10 @@ internal static unsafe void bdj(
 
   internal static unsafe float* bcp(float** _Val, void** _New_val)
   {
-    float* numPtr1 = *_Val;
-    float* numPtr2 = *(float**) _New_val;
-    *(int*) _Val = (int) numPtr2;
-    return numPtr1;
+    float* oldValue = *_Val;
+    float* newValue = *(float**) _New_val;
+    *(int*) _Val = (int) newValue;
+    return oldValue;
   }
 
   internal static unsafe std.jj* bcq(
@@ -710,10 +694,10 @@ internal static unsafe void bdj(
 
   internal static unsafe std.fm* bcs(std.fm** _Val, void** _New_val)
   {
-    std.fm* fmPtr1 = *_Val;
-    std.fm* fmPtr2 = *(std.fm**) _New_val;
-    *(int*) _Val = (int) fmPtr2;
-    return fmPtr1;
+    std.fm* oldValue = *_Val;
+    std.fm* newValue = *(std.fm**) _New_val;
+    *(int*) _Val = (int) newValue;
+    return oldValue;
   }
 
   internal static unsafe std.jk* bct(
@@ -734,10 +718,10 @@ internal static unsafe void bdj(
 
   internal static unsafe std.ef* bcv(std.ef** _Val, void** _New_val)
   {
-    std.ef* efPtr1 = *_Val;
-    std.ef* efPtr2 = *(std.ef**) _New_val;
-    *(int*) _Val = (int) efPtr2;
-    return efPtr1;
+    std.ef* oldValue = *_Val;
+    std.ef* newValue = *(std.ef**) _New_val;
+    *(int*) _Val = (int) newValue;
+    return oldValue;
   }
 
   internal static unsafe std.jl* bcw(
@@ -810,23 +794,23 @@ internal static unsafe void bdj(
     return _Where;
   }
 
-  internal static float cosf(float _X) => (float) Math.Cos((double) _X);
+  internal static float cosf(float _X) => (float) Math.Cos(_X);
 
-  internal static float fabsf(float _X) => (float) Math.Abs((double) _X);
+  internal static float fabsf(float _X) => Math.Abs(_X);
 
-  internal static float logf(float _X) => (float) Math.Log((double) _X);
+  internal static float logf(float _X) => (float) Math.Log(_X);
 
-  internal static float powf(float _X, float _Y) => (float) Math.Pow((double) _X, (double) _Y);
+  internal static float powf(float _X, float _Y) => (float) Math.Pow(_X, _Y);
 
-  internal static float sinf(float _X) => (float) Math.Sin((double) _X);
+  internal static float sinf(float _X) => (float) Math.Sin(_X);
 
-  internal static float abs(float _Xx) => (float) Math.Abs((double) _Xx);
+  internal static float abs(float _Xx) => Math.Abs(_Xx);
 
-  internal static float cos(float _Xx) => (float) Math.Cos((double) _Xx);
+  internal static float cos(float _Xx) => (float) Math.Cos(_Xx);
 
-  internal static float log(float _Xx) => (float) Math.Log((double) _Xx);
+  internal static float log(float _Xx) => (float) Math.Log(_Xx);
 
-  internal static float pow(float _Xx, float _Yx) => (float) Math.Pow((double) _Xx, (double) _Yx);
+  internal static float pow(float _Xx, float _Yx) => (float) Math.Pow(_Xx, _Yx);
 
-  internal static float sin(float _Xx) => (float) Math.Sin((double) _Xx);
+  internal static float sin(float _Xx) => (float) Math.Sin(_Xx);
 }
