@@ -2,7 +2,7 @@ using System;
 using eRCM_Kernel;
 using Xunit;
 
-// J9–J11: the gas stream through ProSimLibWrapper, the field-unit conversions and the managed handles.
+// The gas stream through ProSimLibWrapper, the field-unit conversions and the managed handles.
 public unsafe class GasStreamTests
 {
     // A wrapper whose ref holds the calculator, as the kernel links them.

@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-// J13: the module's load and unload, as the C++ runtime runs them.
+// The module's load and unload, as the C++ runtime runs them.
 public unsafe class ModuleTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using System;
 using eRCM_Kernel;
 using Xunit;
 
-// J1–J8: a unit of two cylinders, taken from the native heap, linked by bdj and run in the kernel's order.
+// A unit of two cylinders, taken from the native heap, linked by bdj and run in the kernel's order.
 public unsafe class UnitTests
 {
     const float Stroke = 6f, RodLength = 12f, Atm = 14.7f, BasePsia = 14.65f, BaseF = 60f, Correction = 0.97f;

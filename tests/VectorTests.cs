@@ -2,7 +2,7 @@ using System;
 using eRCM_Kernel;
 using Xunit;
 
-// J12: the kernel's vectors, first, last and end kept as 32-bit slots, on the native heap.
+// The kernel's vectors, first, last and end kept as 32-bit slots, on the native heap.
 public unsafe class VectorTests
 {
     // A vector's slots over a fresh buffer of that many bytes, the last one used bytes in.
