@@ -363,7 +363,7 @@ internal partial class Module1
 
     internal static unsafe void bea(eRCM_Kernel.ProSimLibWrapper* b, [MarshalAs(UnmanagedType.U1)] bool Value)
     {
-        Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).FlashIsLLV = Value;
+        Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).FlashIsLLV = Value;
         return;
     }
 
@@ -372,7 +372,7 @@ internal partial class Module1
         eRCM_Kernel.ProSimLibRef* m_pProSimLib = (*(eRCM_Kernel.ProSimLibRef**)b);
         if (m_pProSimLib != null)
         {
-            Module1.bge((msclr.oh*)m_pProSimLib);
+            Module1.bge((msclr.auto_gcroot*)m_pProSimLib);
             Module1.delete((void*)m_pProSimLib, 4u);
         }
         return;
@@ -380,41 +380,41 @@ internal partial class Module1
 
     internal static unsafe void bei(eRCM_Kernel.ProSimLibWrapper* b, double Temp_F)
     {
-        Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationTemperature = (Temp_F - 32d) * 0.5555 + 273.15;
+        Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationTemperature = (Temp_F - 32d) * 0.5555 + 273.15;
         return;
     }
 
     internal static unsafe double bei(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return (Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationTemperature - 273.15) * 1.8 + 32d;
+        return (Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationTemperature - 273.15) * 1.8 + 32d;
     }
 
     internal static unsafe void bej(eRCM_Kernel.ProSimLibWrapper* b, double Press_psiG, double ATMPress_psiA)
     {
-        Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationPressure = (Press_psiG * 0.0068947572931683625 + ATMPress_psiA * 0.0068947572931683625) * 9.869232667160128;
+        Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationPressure = (Press_psiG * 0.0068947572931683625 + ATMPress_psiA * 0.0068947572931683625) * 9.869232667160128;
         return;
     }
 
     internal static unsafe double bej(eRCM_Kernel.ProSimLibWrapper* b, double ATMPress_psiA)
     {
-        return (Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationPressure * 0.101325 - ATMPress_psiA * 0.0068947572931683625) * 145.0377377302092;
+        return (Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationPressure * 0.101325 - ATMPress_psiA * 0.0068947572931683625) * 145.0377377302092;
     }
 
     internal static unsafe void bek(eRCM_Kernel.ProSimLibWrapper* b, double Flow_MMscfd, double MW, double BasePressPSIA, double BaseTempR)
     {
-        Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationFlowrate = Module1.bfp(b, 0, 1, MW, BasePressPSIA, BaseTempR, Flow_MMscfd);
+        Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).CalculationFlowrate = Module1.bfp(b, 0, 1, MW, BasePressPSIA, BaseTempR, Flow_MMscfd);
         return;
     }
 
     internal static unsafe double bek(eRCM_Kernel.ProSimLibWrapper* b, double MW, double BasePressPSIA, double BaseTempR)
     {
-        SFAStreamCalculator.SFAStreamCalculator calculator = Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b));
+        SFAStreamCalculator.SFAStreamCalculator calculator = Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b));
         return Module1.bfp(b, 1, 0, MW, BasePressPSIA, BaseTempR, calculator.CalculationFlowrate);
     }
 
     internal static unsafe double bel(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).GlobalMolecularWeight();
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).GlobalMolecularWeight();
     }
 
     internal static unsafe double bfn(eRCM_Kernel.ProSimLibWrapper* b, int FromUnit, int ToUnit, double ATMPress_psiA, double Value)
@@ -457,65 +457,65 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bfr(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).HasWater();
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).HasWater();
     }
 
     internal static unsafe void bfs(eRCM_Kernel.ProSimLibWrapper* b, double NewCriterion)
     {
-        Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.ConvergenceCriterion = NewCriterion;
+        Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.ConvergenceCriterion = NewCriterion;
         return;
     }
 
     internal static unsafe double bfs(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.ConvergenceCriterion;
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.ConvergenceCriterion;
     }
 
     internal static unsafe void bft(eRCM_Kernel.ProSimLibWrapper* b, double NewCriterion)
     {
-        Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.NonEvolutionCriterion = NewCriterion;
+        Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.NonEvolutionCriterion = NewCriterion;
         return;
     }
 
     internal static unsafe double bft(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.NonEvolutionCriterion;
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.NonEvolutionCriterion;
     }
 
     internal static unsafe void bfu(eRCM_Kernel.ProSimLibWrapper* b, double NewCriterion)
     {
-        Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.BranchingCriterion = NewCriterion;
+        Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.BranchingCriterion = NewCriterion;
         return;
     }
 
     internal static unsafe double bfu(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.BranchingCriterion;
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).NumericalParameters.BranchingCriterion;
     }
 
     internal static unsafe double bfv(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasMassEntropy();
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasMassEntropy();
     }
 
     internal static unsafe double bfw(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasMassEnthalpy();
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasMassEnthalpy();
     }
 
     internal static unsafe double bfx(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasDensity();
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasDensity();
     }
 
     internal static unsafe double bfy(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasDynamicViscosity();
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasDynamicViscosity();
     }
 
     internal static unsafe double bfz(eRCM_Kernel.ProSimLibWrapper* b)
     {
-        return Module1.bgj((msclr.oi*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasThermalConductivity();
+        return Module1.bgj((msclr.gcroot*)(*(eRCM_Kernel.ProSimLibRef**)b)).GasThermalConductivity();
     }
 
     // °F to K in bga: (yc + °F) * yd.
@@ -555,7 +555,7 @@ internal partial class Module1
 
     internal static unsafe void bgd(eRCM_Kernel.ProSimLibRef* b)
     {
-        Module1.bge((msclr.oh*)b);
+        Module1.bge((msclr.auto_gcroot*)b);
         return;
     }
 
@@ -565,23 +565,23 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe SFAStreamCalculator.SFAStreamCalculator bgf(msclr.oh* b)
+    internal static unsafe SFAStreamCalculator.SFAStreamCalculator bgf(msclr.auto_gcroot* b)
     {
-        return Module1.bgj((msclr.oi*)b);
+        return Module1.bgj((msclr.gcroot*)b);
     }
 
-    internal static unsafe SFAStreamCalculator.SFAStreamCalculator bgg(msclr.oh* b)
+    internal static unsafe SFAStreamCalculator.SFAStreamCalculator bgg(msclr.auto_gcroot* b)
     {
-        return Module1.bgj((msclr.oi*)b);
+        return Module1.bgj((msclr.gcroot*)b);
     }
 
-    internal static unsafe msclr.oh* bgh(msclr.oh* b, SFAStreamCalculator.SFAStreamCalculator _right)
+    internal static unsafe msclr.auto_gcroot* bgh(msclr.auto_gcroot* b, SFAStreamCalculator.SFAStreamCalculator _right)
     {
         Module1.bgo(b, _right);
         return b;
     }
 
-    internal static unsafe msclr.oh* bgi(msclr.oh* b, SFAStreamCalculator.SFAStreamCalculator _ptr)
+    internal static unsafe msclr.auto_gcroot* bgi(msclr.auto_gcroot* b, SFAStreamCalculator.SFAStreamCalculator _ptr)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(_ptr);
         *(int*)b = handle.ToInt32();
@@ -589,7 +589,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe SFAStreamCalculator.SFAStreamCalculator bgj(msclr.oi* b)
+    internal static unsafe SFAStreamCalculator.SFAStreamCalculator bgj(msclr.gcroot* b)
     {
         IntPtr pointer = new IntPtr(*(int*)b);
         GCHandle handle = (GCHandle)pointer;
@@ -598,7 +598,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void bgk(msclr.oi* b)
+    internal static unsafe void bgk(msclr.gcroot* b)
     {
         IntPtr pointer = new IntPtr(*(int*)b);
         GCHandle handle = (GCHandle)pointer;
@@ -607,7 +607,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe msclr.oi* bgl(msclr.oi* b, SFAStreamCalculator.SFAStreamCalculator t)
+    internal static unsafe msclr.gcroot* bgl(msclr.gcroot* b, SFAStreamCalculator.SFAStreamCalculator t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)b = handle.ToInt32();
@@ -615,37 +615,37 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bgm(msclr.oh* b)
+    internal static unsafe bool bgm(msclr.auto_gcroot* b)
     {
-        return Module1.bgj((msclr.oi*)b) != null;
+        return Module1.bgj((msclr.gcroot*)b) != null;
     }
 
-    internal static unsafe msclr.oh* bgn(msclr.oh* b, SFAStreamCalculator.SFAStreamCalculator _right)
+    internal static unsafe msclr.auto_gcroot* bgn(msclr.auto_gcroot* b, SFAStreamCalculator.SFAStreamCalculator _right)
     {
         Module1.bgo(b, _right);
         return b;
     }
 
-    internal static unsafe void bgo(msclr.oh* b, SFAStreamCalculator.SFAStreamCalculator _new_ptr)
+    internal static unsafe void bgo(msclr.auto_gcroot* b, SFAStreamCalculator.SFAStreamCalculator _new_ptr)
     {
-        if (Module1.bgj((msclr.oi*)b) != _new_ptr)
+        if (Module1.bgj((msclr.gcroot*)b) != _new_ptr)
         {
-            if (Module1.bgj((msclr.oi*)b) != null)
+            if (Module1.bgj((msclr.gcroot*)b) != null)
             {
-                System.IDisposable dispose = Module1.bgj((msclr.oi*)b) as System.IDisposable;
+                System.IDisposable dispose = Module1.bgj((msclr.gcroot*)b) as System.IDisposable;
                 if (dispose != null)
                 {
                     dispose.Dispose();
                 }
             }
-            Module1.bgp((msclr.oi*)b, _new_ptr);
+            Module1.bgp((msclr.gcroot*)b, _new_ptr);
         }
         return;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe msclr.oi* bgp(msclr.oi* b, SFAStreamCalculator.SFAStreamCalculator t)
+    internal static unsafe msclr.gcroot* bgp(msclr.gcroot* b, SFAStreamCalculator.SFAStreamCalculator t)
     {
         IntPtr pointer = new IntPtr(*(int*)b);
         GCHandle handle = (GCHandle)pointer;

@@ -164,7 +164,7 @@ internal partial class Module1
 
     internal static unsafe void bik(xda.e.ot* b)
     {
-        Module1.bgk((msclr.oi*)b);
+        Module1.bgk((msclr.gcroot*)b);
     }
 
     internal static void _app_exit_callback()

@@ -7,14 +7,14 @@ namespace msclr
     // auto_gcroot<SFAStreamCalculator^>
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct oh
+    internal struct auto_gcroot
     {
     }
 
     // gcroot<SFAStreamCalculator^>
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct oi
+    internal struct gcroot
     {
     }
 }
@@ -22,9 +22,9 @@ namespace msclr
 internal partial class Module1
 {
     // ~auto_gcroot: disposes the held object, then frees the handle.
-    internal static unsafe void bge(msclr.oh* b)
+    internal static unsafe void bge(msclr.auto_gcroot* b)
     {
         Module1.bgo(b, null);
-        Module1.bgk((msclr.oi*)b);
+        Module1.bgk((msclr.gcroot*)b);
     }
 }

@@ -9,7 +9,7 @@ public unsafe class GasStreamTests
     static ProSimLibWrapper* Wrap(SFAStreamCalculator.SFAStreamCalculator calculator)
     {
         var reference = Module1.bgb((ProSimLibRef*)Module1.@new(4));
-        Module1.bgn((msclr.oh*)reference, calculator);
+        Module1.bgn((msclr.auto_gcroot*)reference, calculator);
         var wrapper = (ProSimLibWrapper*)Module1.@new(8);
         *(int*)wrapper = (int)reference;
         return wrapper;
@@ -96,7 +96,7 @@ public unsafe class GasStreamTests
     public void Handles_keep_dispose_and_free_their_objects()
     {
         var reference = Module1.bgb((ProSimLibRef*)Module1.@new(4));
-        var root = (msclr.oh*)reference;
+        var root = (msclr.auto_gcroot*)reference;
         Assert.False(Module1.bgm(root));
 
         var first = new Gas();

@@ -71,7 +71,7 @@ unsafe class Program
         }
 
         var reference = Module1.bgb((ProSimLibRef*)Module1.@new(4));
-        Module1.bgn((msclr.oh*)reference, new SFAStreamCalculator.SFAStreamCalculator(19.5, 2200, 1.1e-5, false));
+        Module1.bgn((msclr.auto_gcroot*)reference, new SFAStreamCalculator.SFAStreamCalculator(19.5, 2200, 1.1e-5, false));
         var gas = (ProSimLibWrapper*)Module1.@new(8);
         *(int*)gas = (int)reference;
         Module1.bei(gas, SuctionF[0]);
