@@ -18,7 +18,7 @@ internal partial class Module1
         float suctionEfficiency;
         float dischargeEfficiency;
         double clamped;
-        eRCM_Kernel.MMSUnit* output;
+        eRCM_Kernel.MMSUnit* dischargeOutput;
         eRCM_Kernel.MMSUnit* suctionOutput;
         eRCM_Kernel.MMSUnit* referenceCursor;
         eRCM_Kernel.MMSUnit* compareCursor;
@@ -27,7 +27,7 @@ internal partial class Module1
         if (0 < *((int*)((byte*)b + 64)))
         {
             rowOffset = 0;
-            output = (eRCM_Kernel.MMSUnit*)((byte*)b + 58228);
+            dischargeOutput = (eRCM_Kernel.MMSUnit*)((byte*)b + 58228);
             referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 59668);
             compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 59684);
             do
@@ -54,13 +54,13 @@ internal partial class Module1
                 if (curveAverage > threshold)
                 {
                     suctionEfficiency = 1f - sample;
-                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 80);
                     *((float*)suctionOutput) = suctionEfficiency;
                 }
                 else
                 {
                     suctionEfficiency = 1f - average;
-                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 80);
                     *((float*)suctionOutput) = suctionEfficiency;
                 }
                 index = 184;
@@ -85,12 +85,12 @@ internal partial class Module1
                 if (curveAverage >= threshold)
                 {
                     dischargeEfficiency = average;
-                    *((float*)output) = average;
+                    *((float*)dischargeOutput) = average;
                 }
                 else
                 {
                     dischargeEfficiency = sample;
-                    *((float*)output) = sample;
+                    *((float*)dischargeOutput) = sample;
                 }
                 clamped = suctionEfficiency;
                 if (0.001 > clamped)
@@ -103,9 +103,9 @@ internal partial class Module1
                 {
                     clamped = 0.001;
                 }
-                *((float*)output) = (float)clamped;
+                *((float*)dischargeOutput) = (float)clamped;
                 cylinder++;
-                output = (eRCM_Kernel.MMSUnit*)((byte*)output + 4);
+                dischargeOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 4);
                 rowOffset += 360;
                 compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)compareCursor + 1440);
                 referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)referenceCursor + 1440);
@@ -116,7 +116,7 @@ internal partial class Module1
         if (0 < *((int*)((byte*)b + 64)))
         {
             rowOffset = 0;
-            output = (eRCM_Kernel.MMSUnit*)((byte*)b + 58268);
+            dischargeOutput = (eRCM_Kernel.MMSUnit*)((byte*)b + 58268);
             referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 73348);
             compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 73356);
             do
@@ -139,13 +139,13 @@ internal partial class Module1
                 if (curveAverage <= threshold)
                 {
                     suctionEfficiency = average;
-                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 80);
                     *((float*)suctionOutput) = average;
                 }
                 else
                 {
                     suctionEfficiency = sample;
-                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 80);
                     *((float*)suctionOutput) = sample;
                 }
                 index = 2;
@@ -166,12 +166,12 @@ internal partial class Module1
                 if (curveAverage >= threshold)
                 {
                     dischargeEfficiency = 1f - average;
-                    *((float*)output) = dischargeEfficiency;
+                    *((float*)dischargeOutput) = dischargeEfficiency;
                 }
                 else
                 {
                     dischargeEfficiency = 1f - sample;
-                    *((float*)output) = dischargeEfficiency;
+                    *((float*)dischargeOutput) = dischargeEfficiency;
                 }
                 clamped = suctionEfficiency;
                 if (0.001 > clamped)
@@ -184,9 +184,9 @@ internal partial class Module1
                 {
                     clamped = 0.001;
                 }
-                *((float*)output) = (float)clamped;
+                *((float*)dischargeOutput) = (float)clamped;
                 cylinder++;
-                output = (eRCM_Kernel.MMSUnit*)((byte*)output + 4);
+                dischargeOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 4);
                 rowOffset += 360;
                 compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)compareCursor + 1440);
                 referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)referenceCursor + 1440);
