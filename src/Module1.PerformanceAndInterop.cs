@@ -18,7 +18,7 @@ internal partial class Module1
         float suctionEfficiency;
         float dischargeEfficiency;
         double clamped;
-        eRCM_Kernel.MMSUnit* dischargeOutput;
+        eRCM_Kernel.MMSUnit* output;
         eRCM_Kernel.MMSUnit* suctionOutput;
         eRCM_Kernel.MMSUnit* referenceCursor;
         eRCM_Kernel.MMSUnit* compareCursor;
@@ -27,7 +27,7 @@ internal partial class Module1
         if (0 < *((int*)((byte*)b + 64)))
         {
             rowOffset = 0;
-            dischargeOutput = (eRCM_Kernel.MMSUnit*)((byte*)b + 58228);
+            output = (eRCM_Kernel.MMSUnit*)((byte*)b + 58228);
             referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 59668);
             compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 59684);
             do
@@ -54,13 +54,13 @@ internal partial class Module1
                 if (curveAverage > threshold)
                 {
                     suctionEfficiency = 1f - sample;
-                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 80);
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
                     *((float*)suctionOutput) = suctionEfficiency;
                 }
                 else
                 {
                     suctionEfficiency = 1f - average;
-                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 80);
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
                     *((float*)suctionOutput) = suctionEfficiency;
                 }
                 index = 184;
@@ -85,12 +85,12 @@ internal partial class Module1
                 if (curveAverage >= threshold)
                 {
                     dischargeEfficiency = average;
-                    *((float*)dischargeOutput) = average;
+                    *((float*)output) = average;
                 }
                 else
                 {
                     dischargeEfficiency = sample;
-                    *((float*)dischargeOutput) = sample;
+                    *((float*)output) = sample;
                 }
                 clamped = suctionEfficiency;
                 if (0.001 > clamped)
@@ -103,9 +103,9 @@ internal partial class Module1
                 {
                     clamped = 0.001;
                 }
-                *((float*)dischargeOutput) = (float)clamped;
+                *((float*)output) = (float)clamped;
                 cylinder++;
-                dischargeOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 4);
+                output = (eRCM_Kernel.MMSUnit*)((byte*)output + 4);
                 rowOffset += 360;
                 compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)compareCursor + 1440);
                 referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)referenceCursor + 1440);
@@ -116,7 +116,7 @@ internal partial class Module1
         if (0 < *((int*)((byte*)b + 64)))
         {
             rowOffset = 0;
-            dischargeOutput = (eRCM_Kernel.MMSUnit*)((byte*)b + 58268);
+            output = (eRCM_Kernel.MMSUnit*)((byte*)b + 58268);
             referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 73348);
             compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)b + 73356);
             do
@@ -139,13 +139,13 @@ internal partial class Module1
                 if (curveAverage <= threshold)
                 {
                     suctionEfficiency = average;
-                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 80);
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
                     *((float*)suctionOutput) = average;
                 }
                 else
                 {
                     suctionEfficiency = sample;
-                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 80);
+                    suctionOutput = (eRCM_Kernel.MMSUnit*)((byte*)output + 80);
                     *((float*)suctionOutput) = sample;
                 }
                 index = 2;
@@ -166,12 +166,12 @@ internal partial class Module1
                 if (curveAverage >= threshold)
                 {
                     dischargeEfficiency = 1f - average;
-                    *((float*)dischargeOutput) = dischargeEfficiency;
+                    *((float*)output) = dischargeEfficiency;
                 }
                 else
                 {
                     dischargeEfficiency = 1f - sample;
-                    *((float*)dischargeOutput) = dischargeEfficiency;
+                    *((float*)output) = dischargeEfficiency;
                 }
                 clamped = suctionEfficiency;
                 if (0.001 > clamped)
@@ -184,9 +184,9 @@ internal partial class Module1
                 {
                     clamped = 0.001;
                 }
-                *((float*)dischargeOutput) = (float)clamped;
+                *((float*)output) = (float)clamped;
                 cylinder++;
-                dischargeOutput = (eRCM_Kernel.MMSUnit*)((byte*)dischargeOutput + 4);
+                output = (eRCM_Kernel.MMSUnit*)((byte*)output + 4);
                 rowOffset += 360;
                 compareCursor = (eRCM_Kernel.MMSUnit*)((byte*)compareCursor + 1440);
                 referenceCursor = (eRCM_Kernel.MMSUnit*)((byte*)referenceCursor + 1440);
@@ -207,21 +207,21 @@ internal partial class Module1
             do
             {
                 float k = *((float*)((byte*)cursor - 28840));
-                float headEndRatio = *((float*)cursor);
+                float firstRatio = *((float*)cursor);
                 exponent = 1f / k;
-                float headEndSuctionClearance = (1f - *((float*)((byte*)cursor - 29440))) / ((float)Math.Pow(headEndRatio, exponent) - 1f);
-                *((float*)((byte*)cursor - 29040)) = headEndSuctionClearance;
-                float headEndInverseRatio = 1f / headEndRatio;
-                float headEndDischargeClearance = ((float)Math.Pow(headEndInverseRatio, exponent) - *((float*)((byte*)cursor - 29520))) / (1f - (float)Math.Pow(headEndInverseRatio, exponent));
-                *((float*)((byte*)cursor - 28960)) = headEndDischargeClearance;
-                float crankEndRatio = *((float*)((byte*)cursor + 40));
-                float crankEndSuctionClearance = (1f - *((float*)((byte*)cursor - 29400))) / ((float)Math.Pow(crankEndRatio, exponent) - 1f);
-                *((float*)((byte*)cursor - 29000)) = crankEndSuctionClearance;
-                float crankEndInverseRatio = 1f / crankEndRatio;
-                float crankEndDischargeClearance = ((float)Math.Pow(crankEndInverseRatio, exponent) - *((float*)((byte*)cursor - 29480))) / (1f - (float)Math.Pow(crankEndInverseRatio, exponent));
-                *((float*)((byte*)cursor - 28920)) = crankEndDischargeClearance;
-                *((float*)((byte*)cursor - 29120)) = (headEndDischargeClearance + headEndSuctionClearance) * 0.5f;
-                *((float*)((byte*)cursor - 29080)) = (crankEndDischargeClearance + crankEndSuctionClearance) * 0.5f;
+                float firstSuction = (1f - *((float*)((byte*)cursor - 29440))) / ((float)Math.Pow(firstRatio, exponent) - 1f);
+                *((float*)((byte*)cursor - 29040)) = firstSuction;
+                float firstInverse = 1f / firstRatio;
+                float firstDischarge = ((float)Math.Pow(firstInverse, exponent) - *((float*)((byte*)cursor - 29520))) / (1f - (float)Math.Pow(firstInverse, exponent));
+                *((float*)((byte*)cursor - 28960)) = firstDischarge;
+                float secondRatio = *((float*)((byte*)cursor + 40));
+                float secondSuction = (1f - *((float*)((byte*)cursor - 29400))) / ((float)Math.Pow(secondRatio, exponent) - 1f);
+                *((float*)((byte*)cursor - 29000)) = secondSuction;
+                float secondInverse = 1f / secondRatio;
+                float secondDischarge = ((float)Math.Pow(secondInverse, exponent) - *((float*)((byte*)cursor - 29480))) / (1f - (float)Math.Pow(secondInverse, exponent));
+                *((float*)((byte*)cursor - 28920)) = secondDischarge;
+                *((float*)((byte*)cursor - 29120)) = (firstDischarge + firstSuction) * 0.5f;
+                *((float*)((byte*)cursor - 29080)) = (secondDischarge + secondSuction) * 0.5f;
                 cylinder++;
                 cursor = (eRCM_Kernel.MMSUnit*)((byte*)cursor + 4);
             }
